@@ -16,7 +16,7 @@ using System.Security.Permissions;
 using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using Funciones;
+using static Controles.Funciones;
 
 namespace Controles
 {

@@ -9,7 +9,7 @@ namespace Controles
 	/// Descripción breve de EtiquetaInformacion.
 	/// </summary>
 	[System.Drawing.ToolboxBitmap(typeof(System.Windows.Forms.Label))]
-	public class EtiquetaInformacion : System.Windows.Forms.UserControl
+	public class Etiqueta : System.Windows.Forms.UserControl
 	{
 		private System.Windows.Forms.Label _Etiqueta;
 		[DefaultValue("")]
@@ -28,7 +28,7 @@ namespace Controles
 		}
 		private System.ComponentModel.IContainer components = null;
 
-		public EtiquetaInformacion()
+		public Etiqueta()
 		{
 			//
 			// Necesario para admitir el Diseñador de Windows Forms

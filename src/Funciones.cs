@@ -300,6 +300,7 @@ namespace Controles
                 {
                     Cad = Convert.ToString(DR[0]);
                 }
+                DR.Close();
                 conn.Close();
 
                 return Cad;
@@ -319,6 +320,7 @@ namespace Controles
                     Cad = Convert.ToString(DR[0]);
                 }
 
+                DR.Close();
                 conn.Close();
 
                 return Cad;
@@ -338,6 +340,7 @@ namespace Controles
                     Cad = Convert.ToString(DR[0]);
                 }
 
+                DR.Close();
                 conn.Close();
 
                 return Cad;
@@ -733,7 +736,8 @@ namespace Controles
                     Controles.Objetos.Aplicacion AppProx = VariablesGlobales.DatosAplicacion();
 
                     localizacion = nbd;
-                    string CadenaConexion = Funciones.Datos.DevuelveCadenaConexionDinamica(true, FicheroBaseDatos, "");
+                    VariablesGlobales.CadenaConexion = Funciones.Datos.DevuelveCadenaConexionDinamica(true, FicheroBaseDatos, "");
+                    VariablesGlobales.ArchivoBaseDatos = nbd;
 
                     //Llamamos a splash, le pasamos los datos para saber si estamos en demo o modo completo
                     frmSplash spla = new frmSplash();
@@ -860,7 +864,7 @@ namespace Controles
             {
                 try
                 {
-                    System.IO.Directory.CreateDirectory(Directorio.ToUpper());
+                    System.IO.Directory.CreateDirectory(Directorio);
                }
                 catch (Exception ex)
                 {
@@ -1345,7 +1349,7 @@ namespace Controles
             {         
                 try
                 {
-                    SQLiteConnection.CreateFile(Directorio.ToUpper());
+                    SQLiteConnection.CreateFile(Directorio);
                     return true;
                 }
                 catch (Exception ex)
@@ -1456,6 +1460,7 @@ namespace Controles
                     ultimo = Convert.ToString(Valoraciones.Valorar(DR[0]) + 1);
                 }
 
+                DR.Close();
                 conn.Close();
 
                 return ultimo;
@@ -1480,6 +1485,7 @@ namespace Controles
                     }
                 }
 
+                DR.Close();
                 conn.Close();
 
                 return validado;
@@ -1499,6 +1505,7 @@ namespace Controles
                     valor = Convert.ToString(DR[0]);
                 }
 
+                DR.Close();
                 conn.Close();
 
                 return valor;
@@ -1518,6 +1525,7 @@ namespace Controles
                     valor = Convert.ToString(DR[0]);
                 }
 
+                DR.Close();
                 conn.Close();
 
                 return valor;
@@ -1537,6 +1545,7 @@ namespace Controles
                     valor = Convert.ToString(DR[0]);
                 }
 
+                DR.Close();
                 conn.Close();
 
                 return valor;
@@ -1556,6 +1565,7 @@ namespace Controles
                     existe = true;
                 }
 
+                DR.Close();
                 conn.Close();
 
                 return existe;
@@ -1772,6 +1782,7 @@ namespace Controles
                         Lista.Add(l);                    
                     }
 
+                    DR.Close();
                     conn.Close();
 
                     Funciones.Informes.AbreInforme(new rptLog(), Lista);
@@ -1821,6 +1832,7 @@ namespace Controles
                         NumReg = Funciones.Valoraciones.Valorar(DR[0]);
                     }
 
+                    DR.Close();
                     conn.Close();
                 }
 
@@ -1833,7 +1845,7 @@ namespace Controles
                 {
                     string LogFile = Archivos.DirectorioAplicacion() + "\\log.txt";
 
-                    System.IO.File.AppendAllText(LogFile, DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString() + ": " + Texto);
+                    System.IO.File.AppendAllText(LogFile, DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString() + ": " + Texto + Environment.NewLine);
                 }
                 catch (Exception ex)
                 {

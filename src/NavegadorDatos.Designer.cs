@@ -1,3 +1,5 @@
+using Listado = Controles.Listados.ControlListado;
+
 using System;
 using System.Collections.Generic;
 using System.Text;

@@ -5,6 +5,8 @@ using System.Drawing;
 using System.Windows.Forms.Design;
 using System.Windows.Forms.Design.Behavior;
 
+using Listado = Controles.Listados.ControlListado;
+
 namespace Controles
 {
     [Designer(typeof(NavegadorDatos.ControlDesigner))]

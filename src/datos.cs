@@ -16,7 +16,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using Controles;
-using Funciones;
+using static Controles.Funciones;
 using Controles.Objetos;
 
 namespace Controles

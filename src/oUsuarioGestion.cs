@@ -1,4 +1,3 @@
-using Funciones;
 using Controles;
 
 public class oUsuarioGestion

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Funciones;
+using static Controles.Funciones;
 
 using System.Data.OleDb;
 using System.Data.SQLite;

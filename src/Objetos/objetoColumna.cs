@@ -1,5 +1,4 @@
 using System;
-using Funciones;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using CrystalDecisions;
@@ -93,6 +92,10 @@ namespace Controles.Objetos
 				fanchura=value;
 			}
 		}
+
+		public string TablaExterna { get; set; }
+
+		public string ColumnaExterna { get; set; }
 
 		public string Tipo
 		{
