@@ -24,6 +24,7 @@ namespace Ejemplo
         public static void Configura()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("es-ES");
+            VariablesGlobales.ConexionRemotaServidor = "Data Source=127.0.0.1,14330;Initial Catalog=BRISAVENT;User ID=ejemplo;Password=ejemplo;Connect Timeout=3";
             VariablesGlobales.CodigoPrograma = 1;
             VariablesGlobales.AbreviaturaAplicacion = "EJEMPLO";
             VariablesGlobales.Estructura = new BaseDatos();

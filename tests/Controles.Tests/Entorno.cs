@@ -1,0 +1,60 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Controles;
+using Controles.Objetos;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Controles.Tests
+{
+    // Preparación común: cultura es-ES, la estructura del ejemplo y una base de datos nueva
+    public static class Entorno
+    {
+        public static string NuevaBase()
+        {
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("es-ES");
+            Ejemplo.Programa.Configura();
+            string archivo = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N").ToUpper() + ".DAT");
+            Funciones.Datos.CrearBaseDatos(archivo);
+            VariablesGlobales.CadenaConexion = Funciones.Datos.DevuelveCadenaConexionDinamica(true, archivo, "");
+            foreach (Tabla tabla in VariablesGlobales.Estructura.Tablas) Funciones.Datos.CreacionTabla(tabla);
+            return archivo;
+        }
+
+        // Contesta a las ventanas que se abren, en orden: cada paso recibe la ventana activa y dice si la ha atendido
+        public static void Contesta(params Func<Form, bool>[] pasos)
+        {
+            int siguiente = 0;
+            System.Windows.Forms.Timer reloj = new System.Windows.Forms.Timer { Interval = 100 };
+            reloj.Tick += (s, e) =>
+            {
+                if (siguiente == pasos.Length) { reloj.Stop(); return; }
+                Form activa = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible);
+                if (activa == null) return;
+                // el paso corre fuera del Tick: puede abrir otra ventana modal que atienden los pasos siguientes
+                int paso = siguiente++;
+                activa.BeginInvoke((Action)(() => { if (!pasos[paso](activa)) siguiente = paso; }));
+            };
+            reloj.Start();
+        }
+
+        // Paso que cierra un mensaje y guarda su texto
+        public static Func<Form, bool> Mensaje(List<string> textos)
+        {
+            return f =>
+            {
+                Mensaje.frmMensaje m = f as Mensaje.frmMensaje;
+                if (m == null) return false;
+                textos.Add(m.mensaje);
+                m.Close();
+                return true;
+            };
+        }
+    }
+}
