@@ -202,7 +202,7 @@ namespace Controles
                 string Minutos = "";
                 double minutosPorKm = 0;
                 int TiempoTotal = horas * 3600 + minutos * 60 + segundos;
-                minutosPorKm = Convert.ToDouble(TiempoTotal) / distancia;
+                minutosPorKm = Convert.ToDouble(TiempoTotal) / 60 / distancia;
 
                 double minutosEntero = Math.Truncate(minutosPorKm);
                 double decimalAMinutos = (minutosPorKm - minutosEntero) * 60;
@@ -1804,6 +1804,7 @@ namespace Controles
                     conn.Open();
 
                     command.ExecuteNonQuery();
+                    Ok = true;
 
                     conn.Close();
                 }
@@ -1859,10 +1860,11 @@ namespace Controles
             public static void CerrarVentanas(Form formularioprincipal)
             {
                 Form f;
+                Form[] hijos = formularioprincipal.MdiChildren;
 
-                for (int x = 0; x < formularioprincipal.MdiChildren.Length; x = x + 1)
+                for (int x = 0; x < hijos.Length; x = x + 1)
                 {
-                    f = formularioprincipal.MdiChildren[x];
+                    f = hijos[x];
 
                     f.Close();
                 }
@@ -2250,7 +2252,7 @@ namespace Controles
                 if (Importe < 0)
                 {
                     ImporteRedondeado = Importe * 100 - 0.5;
-                    ImporteRedondeado = Funciones.Valoraciones.Valorar(ImporteRedondeado);
+                    ImporteRedondeado = System.Math.Truncate(ImporteRedondeado - 0.0001);
                     ImporteRedondeado = ImporteRedondeado / 100;
                 }
                 else
