@@ -366,6 +366,7 @@ namespace Controles.Listados
 				}//Fin del bucle de lectura
 
 				//Cerrar la conexión con la base de datos si procede
+				lector.Close();
 				mAcceso1.Close();
 				mAcceso1.Dispose();
 			}//Fin de la conexión
