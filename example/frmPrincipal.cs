@@ -2,7 +2,14 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Controles;
+using Controles.AcercaDe;
+using Controles.Activaciones;
+using Controles.CopiasSeguridad;
+using Controles.Idiomas;
+using Controles.Informacion;
 using Controles.Listados;
+using Controles.NuevaBaseDatos;
+using Controles.Usuarios;
 using Controles.Objetos;
 
 namespace Ejemplo
@@ -28,10 +35,36 @@ namespace Ejemplo
                     Funciones.Log.VaciaLog();
             });
             informes.DropDownItems.Add("Motor de informes", null, (s, e) => Funciones.Aplicacion.MuestraMensajeMotorInformes());
+            ToolStripMenuItem herramientas = new ToolStripMenuItem("Herramientas");
+            herramientas.DropDownItems.Add("Usuarios", null, (s, e) => new frmGestionUsuario { cadenaConexion = VariablesGlobales.CadenaConexion }.ShowDialog());
+            herramientas.DropDownItems.Add("Información de la base de datos", null, (s, e) => new frmInformacionBD().ShowDialog());
+            herramientas.DropDownItems.Add("Nueva base de datos", null, (s, e) => new frmNuevaBD { EsLocal = true }.ShowDialog());
+            herramientas.DropDownItems.Add("Restaurar una copia", null, (s, e) => new frmRestauracionCopias().ShowDialog());
+            herramientas.DropDownItems.Add("Idioma", null, (s, e) => new frmSeleccionIdioma().ShowDialog());
+            herramientas.DropDownItems.Add("Catálogo de imágenes", null, (s, e) => Catalogo().ShowDialog());
+            herramientas.DropDownItems.Add("Informar de un error", null, (s, e) => Funciones.Sistema.NotificaError(new Exception("Error de prueba del ejemplo"), ""));
+            ToolStripMenuItem ayuda = new ToolStripMenuItem("Ayuda");
+            ayuda.DropDownItems.Add("Comprar", null, (s, e) => Funciones.Pantalla.AbrePantallaCompraLimitaciones("", "La versión de demostración admite 20 clientes."));
+            ayuda.DropDownItems.Add("Activar", null, (s, e) => new frmActivacion { nombrecortoaplicacion = Funciones.Aplicacion.NombreCortoAplicacion() }.ShowDialog());
+            ayuda.DropDownItems.Add("Acerca de", null, (s, e) => new frmAcercaDe().ShowDialog());
             menu.Items.Add(archivo);
             menu.Items.Add(informes);
+            menu.Items.Add(herramientas);
+            menu.Items.Add(ayuda);
             Controls.Add(menu);
             MainMenuStrip = menu;
+        }
+
+        // Imágenes del catálogo por código y botones de cada tipo
+        public static Form Catalogo()
+        {
+            Form catalogo = new Form { Text = "Catálogo de imágenes", ClientSize = new Size(420, 200), StartPosition = FormStartPosition.CenterParent };
+            int[] codigos = { 0, -1, 1, 251, 501, 751, 1001 };
+            for (int i = 0; i < codigos.Length; i++)
+                catalogo.Controls.Add(new Icono { _Codigo = codigos[i], Location = new Point(10 + i * 56, 10), Size = new Size(48, 48) });
+            catalogo.Controls.Add(new Boton { _TextoBoton = "Guardar", _TipoBoton = Boton.Tipo.GUARDAR, Location = new Point(10, 80), Size = new Size(120, 40) });
+            catalogo.Controls.Add(new PictureBox { Image = Funciones.Pantalla.DevuelveImagen(Imagen.Tipo.BORRADO), Location = new Point(150, 80), Size = new Size(32, 32) });
+            return catalogo;
         }
 
         public static ControlListado ListadoClientes()

@@ -233,6 +233,7 @@ namespace Controles.Usuarios
                 lista.Add(new oUsuarioGestion(reader[0].ToString().Trim(), reader[1].ToString().Trim(), reader[2].ToString().Trim()));
                
             }
+            reader.Close();
             conexion.Close();
            Datos.DataSource =lista;
            Datos.Columns[1].Visible =false;
@@ -257,6 +258,7 @@ namespace Controles.Usuarios
                         Contrasena._Valor = reader[1].ToString();
                    
                 }
+                reader.Close();
                 conexion.Close();
             }
             catch
@@ -276,6 +278,7 @@ namespace Controles.Usuarios
             {
                 existe = true;
             }
+            reader.Close();
             conexion.Close();
             return existe;
  
@@ -292,6 +295,7 @@ namespace Controles.Usuarios
             {
                 Numero = Funciones.Valoraciones.Valorar(reader[0]);
             }
+            reader.Close();
             conexion.Close();
             return Numero;
         }
@@ -307,6 +311,7 @@ namespace Controles.Usuarios
             {
                 Numero = Funciones.Valoraciones.Valorar(reader[0]);
             }
+            reader.Close();
             conexion.Close();
             return Numero;
         }

@@ -44,6 +44,18 @@ namespace Controles.Tests
             reloj.Start();
         }
 
+        // Pulsa un botón de la ventana (un Boton de la librería o un Button), buscado por su nombre
+        public static void Pulsa(Control ventana, string nombre)
+        {
+            Control control = ventana.Controls.Find(nombre, true).First();
+            ((Button)(control is Boton ? control.Controls.OfType<Button>().First() : control)).PerformClick();
+        }
+
+        public static T Busca<T>(Control ventana, string nombre) where T : Control
+        {
+            return (T)ventana.Controls.Find(nombre, true).First();
+        }
+
         // Paso que cierra un mensaje y guarda su texto
         public static Func<Form, bool> Mensaje(List<string> textos)
         {
