@@ -25,6 +25,7 @@ namespace Ejemplo
             ClientSize = new Size(800, 560);
             StartPosition = FormStartPosition.CenterScreen;
             ToolStripMenuItem archivo = new ToolStripMenuItem("Archivo");
+            archivo.DropDownItems.Add("Clientes", null, (s, e) => new frmClientes().ShowDialog());
             archivo.DropDownItems.Add("Salir", null, (s, e) => Close());
             ToolStripMenuItem informes = new ToolStripMenuItem("Informes");
             informes.DropDownItems.Add("Listado de clientes", null, (s, e) => ListadoClientes().MuestraListado());

@@ -189,7 +189,7 @@ namespace Controles
         {
             get
             {
-                return segundaColumna;
+                return segundaColumna ?? "";
             }
             set
             {
@@ -608,6 +608,7 @@ namespace Controles
                                 valor = Convert.ToString(datareader[1]);
                             }
                             salida.Text = valor;
+                            datareader.Close();
                             conexion.Close();
 
                             if (escambio)

@@ -79,7 +79,7 @@ namespace Controles
             {
                 return;
             }
-            foreach (Control c in datos.RecorreFormulario())
+            foreach (Control c in datos._Formulario.Controls)
             {
                 if (c.GetType() == typeof(Solapa))
                 {
@@ -345,7 +345,15 @@ namespace Controles
                     if (_Tipo == Tipo.NORMAL)
                     {
                         LanzaAntesDeInsertarMaestro(e);
-                        bNuevoOK = _Datos._Insertar();
+                        if (NoGuardar == false)
+                        {
+                            bNuevoOK = _Datos._Insertar();
+                        }
+                        else
+                        {
+                            bNuevoOK = false;
+                            NoGuardar = false;
+                        }
                         LanzaDespuesDeInsertarMaestro(e);
                     }
                     if (bNuevoOK)

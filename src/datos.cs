@@ -2909,6 +2909,7 @@ namespace Controles
             {
                 hay_detalles = true;
             }
+            dr.Close();
             conexion.Close();
 
             return hay_detalles;
@@ -2939,6 +2940,7 @@ namespace Controles
                 int_ultimo = Valoraciones.Valorar(dr[0]) + 1;
                 ultimo = System.Convert.ToString(int_ultimo);
             }
+            dr.Close();
             conexion.Close();
 
             return ultimo;
@@ -2966,6 +2968,7 @@ namespace Controles
                 int_ultimo = Valoraciones.Valorar(dr[0]) + 1;
                 ultimo = System.Convert.ToString(int_ultimo);
             }
+            dr.Close();
             conexion.Close();
 
             return ultimo;
