@@ -128,12 +128,12 @@ namespace Controles
         }
 
         /// <summary>
-        /// When cabeceraactiva is -2, the text is appended and becomes the selection; otherwise it
-        /// overwrites the selected item.
+        /// When cabeceraactiva is -2, or nothing is selected, the text is appended and becomes the
+        /// selection; otherwise it overwrites the selected item.
         /// </summary>
         private void butGuardar_Click(object sender, EventArgs e)
         {
-            if (cabeceraactiva == -2)
+            if (cabeceraactiva == -2 || lstDatos.SelectedIndex == -1)
             {
                 lstDatos.Items.Add(txtElemento.Text);
                 if (lstDatos.Items.Count > 0)
