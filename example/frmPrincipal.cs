@@ -5,6 +5,7 @@ using Controles;
 using Controles.AcercaDe;
 using Controles.Activaciones;
 using Controles.CopiasSeguridad;
+using Controles.Envios;
 using Controles.Idiomas;
 using Controles.Informacion;
 using Controles.Listados;
@@ -43,10 +44,18 @@ namespace Ejemplo
             herramientas.DropDownItems.Add("Restaurar una copia", null, (s, e) => new frmRestauracionCopias().ShowDialog());
             herramientas.DropDownItems.Add("Idioma", null, (s, e) => new frmSeleccionIdioma().ShowDialog());
             herramientas.DropDownItems.Add("Catálogo de imágenes", null, (s, e) => Catalogo().ShowDialog());
+            herramientas.DropDownItems.Add("Enviar correo de prueba", null, (s, e) =>
+            {
+                Correo correo = new Correo();
+                correo.ListaCorreo.Add(new oCorreo(Funciones.Archivos.LeeFicheroTextoACadena(Funciones.Archivos.DirectorioAplicacion() + "config.fst").Trim(),
+                    "Prueba de " + Funciones.Aplicacion.NombreAplicacion(), "Correo de prueba enviado por el control Correo."));
+                correo._IniciarEnvio();
+            });
             herramientas.DropDownItems.Add("Informar de un error", null, (s, e) => Funciones.Sistema.NotificaError(new Exception("Error de prueba del ejemplo"), ""));
             ToolStripMenuItem ayuda = new ToolStripMenuItem("Ayuda");
             ayuda.DropDownItems.Add("Comprar", null, (s, e) => Funciones.Pantalla.AbrePantallaCompraLimitaciones("", "La versión de demostración admite 20 clientes."));
             ayuda.DropDownItems.Add("Activar", null, (s, e) => new frmActivacion { nombrecortoaplicacion = Funciones.Aplicacion.NombreCortoAplicacion() }.ShowDialog());
+            ayuda.DropDownItems.Add("Enviar una consulta", null, (s, e) => new frmEnvioConsulta().ShowDialog());
             ayuda.DropDownItems.Add("Acerca de", null, (s, e) => new frmAcercaDe().ShowDialog());
             menu.Items.Add(archivo);
             menu.Items.Add(informes);

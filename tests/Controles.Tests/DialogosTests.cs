@@ -152,7 +152,7 @@ namespace Controles.Tests
             Funciones.Pantalla.AbrePantallaCompraLimitaciones("", "Sólo 20 clientes");
 
             Assert.Equal("Sólo 20 clientes", limitacion);
-            Assert.StartsWith("Precio: ", precio);
+            Assert.Equal("Precio: 29,95 euros", precio);
             Assert.EndsWith("Aplicacion=" + VariablesGlobales.CodigoPrograma, enlace);
         }
 
@@ -177,9 +177,11 @@ namespace Controles.Tests
                 Entorno.Pulsa(f, "button1");
             }));
 
-            Funciones.Sistema.NotificaError(new Exception("fallo de prueba"), "");
+            List<string> correos = Entorno.Correos(() => Funciones.Sistema.NotificaError(new Exception("fallo de prueba"), ""));
 
             Assert.Equal("fallo de prueba", texto);
+            Assert.Contains("To: errores@fabricante.example", correos.Single());
+            Assert.EndsWith("fallo de prueba", correos.Single());
         }
 
         [Fact]

@@ -44,6 +44,33 @@ namespace Controles.Tests
             reloj.Start();
         }
 
+        // Mensajes que guarda el sustituto del servidor de correo mientras corre la acción, ya decodificados
+        public static List<string> Correos(Action accion)
+        {
+            const string carpeta = "/tmp/controles-correo";
+            string[] antes = Directory.GetFiles(carpeta);
+            accion();
+            List<string> correos = new List<string>();
+            foreach (string archivo in Directory.GetFiles(carpeta).Except(antes))
+            {
+                string texto = File.ReadAllText(archivo);
+                int corte = texto.IndexOf("\r\n\r\n");
+                string cabecera = texto.Substring(0, corte), cuerpo = texto.Substring(corte + 4);
+                if (cabecera.Contains("Content-Transfer-Encoding: base64"))
+                    cuerpo = System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(cuerpo.Trim()));
+                cabecera = System.Text.RegularExpressions.Regex.Replace(cabecera, @"=\?utf-8\?B\?([^?]*)\?=",
+                    m => System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(m.Groups[1].Value)), System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                correos.Add(cabecera + "\n\n" + cuerpo);
+            }
+            return correos;
+        }
+
+        // Filas que guarda el sustituto del servidor del fabricante
+        public static string Servidor()
+        {
+            return File.ReadAllText("/tmp/controles-stubs/servidor.json");
+        }
+
         // Pulsa un botón de la ventana (un Boton de la librería o un Button), buscado por su nombre
         public static void Pulsa(Control ventana, string nombre)
         {
