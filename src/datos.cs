@@ -2174,8 +2174,7 @@ namespace Controles
         /// <summary>
         /// Builds the SELECT for detail bar IndiceBarraDetalle the same way as the main query, from
         /// that bar's DETALLE controls, with the detail table after FROM. Only four join aliases (A
-        /// to D) exist here, and _NombreTablaLectura is trimmed without a null check, so every
-        /// detail lookup field on the bar needs a non-null read table name.
+        /// to D) exist here.
         /// </summary>
         public string _devuelveConsultaDetalle(int IndiceBarraDetalle)
         {
