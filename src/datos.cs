@@ -2837,6 +2837,10 @@ namespace Controles
                                             }
                                         }
                                     }
+
+                                    // An empty text bound to a non-text column is stored as DBNull,
+                                    // so the binding does not hold the focus on a value it cannot parse.
+                                    foreach (Binding enlace in ctrl2.DataBindings) { enlace.Parse -= VacioANulo; enlace.Parse += VacioANulo; }
                                 }
                             }
                         }
@@ -2881,6 +2885,11 @@ namespace Controles
             }
         }
         
+        void VacioANulo(object sender, ConvertEventArgs e)
+        {
+            if (e.DesiredType != typeof(string) && Convert.ToString(e.Value) == "") e.Value = DBNull.Value;
+        }
+
         void RecargaImagen()
         {
 

@@ -82,6 +82,19 @@ namespace Controles.Tests
         }
 
         [Fact]
+        public void GuardaUnAltaConCamposNumericosVacios()
+        {
+            f.navegador.tlsNuevo_Click(null, null);
+            f.nombre._Valor = "EVA";
+
+            f.navegador.tlsGuardar_Click(null, null);
+            Application.DoEvents();
+
+            Assert.True(f.Visible);
+            Assert.Equal("EVA", Funciones.Datos.ValorCampo("CLIENTES", "3", "NOMBRE"));
+        }
+
+        [Fact]
         public void ElProgramaPuedeVetarUnAlta()
         {
             f.navegador.__AntesDeInsertarMaestro += (s, e) => f.navegador.NoGuardar = true;
