@@ -71,7 +71,8 @@ namespace Controles.Splash
             VariablesGlobales.EsDemo = Funciones.Aplicacion.EsDemo();
             estado.Text = VariablesGlobales.EsDemo ? "VERSIÓN DEMOSTRACIÓN" : "VERSIÓN COMPLETA";
             Application.DoEvents();
-            if (!Funciones.Archivos.ExisteArchivo(aplicacion1._ArchivoDatos))
+            // A database made by frmNuevaBD exists but has no tables yet: it is filled as a new one
+            if (!Funciones.Archivos.ExisteArchivo(aplicacion1._ArchivoDatos) || Funciones.Datos.ValorConsulta("SELECT COUNT(*) FROM sqlite_master") == "0")
             {
                 Funciones.Datos.CrearBaseDatos(aplicacion1._ArchivoDatos);
                 foreach (Tabla tabla in VariablesGlobales.Estructura.Tablas)

@@ -26,6 +26,20 @@ namespace Controles.Tests
             };
         }
 
+        private static Func<Form, bool> Elige(string nombre, List<object> listadas)
+        {
+            return f =>
+            {
+                frmSeleccionBD seleccion = f as frmSeleccionBD;
+                if (seleccion == null) return false;
+                ListBox lista = (ListBox)seleccion.Controls[0];
+                foreach (object o in lista.Items) listadas.Add(o);
+                lista.SelectedItem = nombre;
+                seleccion.Close();
+                return true;
+            };
+        }
+
         [Fact]
         public void ArrancaCreaLaBaseDeDatosYValidaAlUsuario()
         {
@@ -54,16 +68,7 @@ namespace Controles.Tests
             File.WriteAllText(Directorio + "DATOS/OTRA.DAT", "");
             if (!File.Exists(Directorio + "DATOS/DATOS.DAT")) File.WriteAllText(Directorio + "DATOS/DATOS.DAT", "");
             List<object> listadas = new List<object>();
-            Entorno.Contesta(f =>
-            {
-                frmSeleccionBD seleccion = f as frmSeleccionBD;
-                if (seleccion == null) return false;
-                ListBox lista = (ListBox)seleccion.Controls[0];
-                foreach (object o in lista.Items) listadas.Add(o);
-                lista.SelectedItem = "OTRA";
-                seleccion.Close();
-                return true;
-            });
+            Entorno.Contesta(Elige("OTRA", listadas));
 
             Assert.Equal("OTRA", Funciones.Aplicacion.ArrancaSistema(false, true));
 
@@ -72,6 +77,36 @@ namespace Controles.Tests
             Assert.Equal("OTRA", VariablesGlobales.ArchivoBaseDatos);
             Assert.Contains("OTRA.DAT", VariablesGlobales.CadenaConexion);
             File.Delete(Directorio + "DATOS/OTRA.DAT");
+        }
+
+        [Fact]
+        public void LaBaseNuevaSeEligeAlArrancarYSeLlena()
+        {
+            Entorno.NuevaBase();
+            Directory.CreateDirectory(Directorio + "DATOS");
+            if (!File.Exists(Directorio + "DATOS/DATOS.DAT")) File.WriteAllText(Directorio + "DATOS/DATOS.DAT", "");
+            File.Delete(Directorio + "DATOS/XYZ.DAT");
+            Entorno.Contesta(f =>
+            {
+                NuevaBaseDatos.frmNuevaBD nueva = f as NuevaBaseDatos.frmNuevaBD;
+                if (nueva == null) return false;
+                Entorno.Busca<Entrada>(nueva, "Abreviatura")._Valor = "XYZ";
+                Entorno.Pulsa(nueva, "boton1");
+                return true;
+            });
+            new NuevaBaseDatos.frmNuevaBD { EsLocal = true }.ShowDialog();
+            Assert.True(File.Exists(Directorio + "DATOS/XYZ.DAT"));
+            VariablesGlobales.Usuario = null;
+            List<object> listadas = new List<object>();
+            Entorno.Contesta(Elige("XYZ", listadas), Login("invitado", "invitado"));
+
+            Assert.Equal("XYZ", Funciones.Aplicacion.ArrancaSistema(true, true));
+
+            Assert.Contains("XYZ", listadas);
+            Assert.Equal("invitado", VariablesGlobales.Usuario);
+            Assert.Equal("MADRID", Funciones.Datos.ValorCampo("PROVINCIAS", "1", "NOMBRE"));
+            File.Delete(Directorio + "DATOS/XYZ.DAT");
+            File.Delete(Funciones.Archivos.FicheroConfiguracionBD());
         }
 
         [Fact]
