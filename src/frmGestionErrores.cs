@@ -37,8 +37,9 @@ namespace Controles
                 informe = informe + "MENSAJE: " + mensaje + System.Environment.NewLine;
                 informe = informe + "TRAZA: " + trazado + System.Environment.NewLine;
                 informe = informe + "LINK AYUDA: " + enlace + System.Environment.NewLine;
+                informe = informe + "E-MAIL DE RESPUESTA: " + textBox1.Text + System.Environment.NewLine + "DESCRIPCIÓN: " + textBox2.Text + System.Environment.NewLine;
                 asunto = "DETECTADO ERROR EN APLICACIÓN " + Excepcion.Source;
-                Funciones.Red.EnviarCorreo("errores@fabricante.example", "", "ERROR AUTOMÁTICO", mensaje);
+                Funciones.Red.EnviarCorreo("errores@fabricante.example", "", asunto, informe);
                 this.Close();
             }
         }

@@ -174,6 +174,8 @@ namespace Controles.Tests
             Entorno.Contesta(En<frmGestionErrores>(f =>
             {
                 texto = Entorno.Busca<TextBox>(f, "textBox2").Text;
+                Entorno.Busca<TextBox>(f, "textBox1").Text = "pepe@ejemplo.es";
+                Entorno.Busca<TextBox>(f, "textBox2").Text = "Al guardar un cliente";
                 Entorno.Pulsa(f, "button1");
             }));
 
@@ -181,7 +183,10 @@ namespace Controles.Tests
 
             Assert.Equal("fallo de prueba", texto);
             Assert.Contains("To: errores@fabricante.example", correos.Single());
-            Assert.EndsWith("fallo de prueba", correos.Single());
+            Assert.Matches("Subject: .*DETECTADO", correos.Single());
+            Assert.Contains("MENSAJE: fallo de prueba", correos.Single());
+            Assert.Contains("pepe@ejemplo.es", correos.Single());
+            Assert.Contains("Al guardar un cliente", correos.Single());
         }
 
         [Fact]
