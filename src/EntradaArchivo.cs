@@ -71,11 +71,11 @@ namespace Controles
         [DefaultValue("*"),
         Category("_Zafiro Labs"),
         Description("Obtiene o establece el tipo de archivos de la apertura")]
-        private string extensionTipo;
+        private string extensionTipo = "*";
         [Category("_Zafiro Labs"),
         DefaultValue("Todos los archivos"),
         Description("Obtiene o establece la descripción de archivos de la apertura")]
-        private string extensionDescripcion;
+        private string extensionDescripcion = "Todos los archivos";
         [Category("_Zafiro Labs"),
         DefaultValue(""),
         Description("Obtiene o establece la ayuda contextual del control")]

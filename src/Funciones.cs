@@ -205,7 +205,8 @@ namespace Controles
                 minutosPorKm = Convert.ToDouble(TiempoTotal) / 60 / distancia;
 
                 double minutosEntero = Math.Truncate(minutosPorKm);
-                double decimalAMinutos = (minutosPorKm - minutosEntero) * 60;
+                // Whole seconds: rounding to six places drops the floating-point error (5.99999... is 6), then the part of a second is cut
+                double decimalAMinutos = Math.Truncate(Math.Round((minutosPorKm - minutosEntero) * 60, 6));
                 Minutos = Valoraciones.FormatoEntero(Valoraciones.Valorar(minutosEntero), 2) + ":" + Valoraciones.FormatoEntero(Valoraciones.Valorar(decimalAMinutos), 2);
 
                 return Minutos;
@@ -438,7 +439,7 @@ namespace Controles
                     string primerarrancada = Datos.ValorCampo("PARAMETROS", "1", "ID");
                     int usos = 0;
                     bool enviado = false;
-                    string mail = Archivos.LeeFicheroTextoACadena(Archivos.DirectorioAplicacion() + "config.fst");
+                    string mail = Archivos.LeeFicheroTextoACadena(Archivos.DirectorioAplicacion() + "config.fst").Trim();
 
                     if (primerarrancada == "1")
                     {

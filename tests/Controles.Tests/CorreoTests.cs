@@ -80,7 +80,7 @@ namespace Controles.Tests
             for (int i = 0; i < 5; i++) Funciones.Aplicacion.RegistraNumeroUsosWeb();
 
             Assert.Equal("5", Funciones.Datos.ValorCampo("PARAMETROS", "1", "USOS"));
-            MatchCollection usos = Regex.Matches(Entorno.Servidor(), "\"MAIL\": \"" + mail + "\\\\n\",\\s*\"FEC\": \\d+,\\s*\"NUM\": (\\d+)");
+            MatchCollection usos = Regex.Matches(Entorno.Servidor(), "\"MAIL\": \"" + mail + "\",\\s*\"FEC\": \\d+,\\s*\"NUM\": (\\d+)");
             Assert.Equal(new[] { "2", "3", "5" }, usos.Cast<Match>().Select(m => m.Groups[1].Value));
         }
     }

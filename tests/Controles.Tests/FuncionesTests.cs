@@ -54,6 +54,8 @@ namespace Controles.Tests
         {
             Assert.Equal("05:00", Funciones.Velocidad.MinutosXKilometro(10, 0, 50, 0));
             Assert.Equal("04:30", Funciones.Velocidad.MinutosXKilometro(10, 0, 45, 0));
+            Assert.Equal("05:06", Funciones.Velocidad.MinutosXKilometro(10, 0, 51, 0));
+            Assert.Equal("04:58", Funciones.Velocidad.MinutosXKilometro(21.0975, 1, 45, 0));
             Assert.Equal(12, Funciones.Velocidad.VelocidadMedia(10, 0, 50, 0));
         }
 

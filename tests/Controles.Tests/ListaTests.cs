@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -6,6 +7,24 @@ namespace Controles.Tests
 {
     public class ListaTests
     {
+        [Fact]
+        public void EntradaArchivoAbreTodosLosArchivos()
+        {
+            EntradaArchivo archivo = new EntradaArchivo();
+            OpenFileDialog dialogo = (OpenFileDialog)typeof(EntradaArchivo).GetField("openFileDialog1", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(archivo);
+            string filtro = null;
+            Entorno.Contesta(v =>
+            {
+                filtro = dialogo.Filter;
+                v.Close();
+                return true;
+            });
+
+            Entorno.Pulsa(archivo, "boton");
+
+            Assert.Equal("Todos los archivos(*.*)|*.*", filtro);
+        }
+
         [Fact]
         public void EditaLaLista()
         {
