@@ -284,9 +284,11 @@ namespace Controles.NuevaBaseDatos
 				Funciones.Archivos.EscribeFicheroTexto(Funciones.Archivos.FicheroConfiguracionBD(), Configuracion);
 
 				// The start lists the databases as DATOS\*.DAT files; the splash fills this one when it is chosen
-				if (!Funciones.Archivos.ExisteArchivo(Funciones.Archivos.DirectorioAplicacion() + "DATOS\\" + this.Abreviatura._Valor + ".DAT")) {
+				string Fichero = Funciones.Archivos.DirectorioAplicacion() + "DATOS\\" + this.Abreviatura._Valor + ".DAT";
 
-					Funciones.Datos.CrearBaseDatos(Funciones.Archivos.DirectorioAplicacion() + "DATOS\\" + this.Abreviatura._Valor + ".DAT");
+				if (!Funciones.Archivos.ExisteArchivo(Fichero)) {
+
+					Funciones.Datos.CrearBaseDatos(Fichero);
 
 				};
 
