@@ -8,6 +8,7 @@ using System.Text;
 using System.Security.Cryptography;
 
 using System.Net;
+using System.Configuration;
 
 namespace Controles
 {
@@ -32,6 +33,7 @@ namespace Controles
 		{
 			//Contenedor para los datos del mensaje
 			oCorreo actual;
+			NumeroElementosProcesados = 0;
 
 			foreach (oCorreo unElemento in ListaCorreo)
 			{
@@ -41,9 +43,6 @@ namespace Controles
 				//Construir el mensaje de correo electrónico
 				MailMessage Mensaje = new MailMessage();
 
-				//Añadir destinatario
-				Mensaje.To.Add(actual.CorreoReceptor);
-				
 				//Añadir remitente
 				Mensaje.From = new MailAddress("remitente@correo.example", "Remitente Ejemplo", System.Text.Encoding.UTF8);
 				
@@ -65,7 +64,7 @@ namespace Controles
 				
 				//Enviar el mensaje
 				SmtpClient Correo = new SmtpClient();
-				Correo.Credentials = new NetworkCredential("remitente@correo.example", "CONTRASENA_SMTP");
+				Correo.Credentials = new NetworkCredential("remitente@correo.example", ConfigurationManager.AppSettings["remitente@correo.example"]);
 				Correo.Port = 587;
 				Correo.Host = "smtp.gmail.com";
 				Correo.EnableSsl = true;
@@ -73,6 +72,9 @@ namespace Controles
 				//Capturar errores de envío
 				try
 				{
+					//Añadir destinatario
+					Mensaje.To.Add(actual.CorreoReceptor);
+
 					//Enviar el mensaje
 					Correo.Send(Mensaje);
 					NumeroElementosProcesados = NumeroElementosProcesados + 1;
@@ -84,6 +86,7 @@ namespace Controles
 
 				//Liberar el mensaje
 				Mensaje.Dispose();
+				Correo.Dispose();
 
 				//Informar del avance
 				backgroundWorker1.ReportProgress(0);
@@ -108,7 +111,10 @@ namespace Controles
 			//Mensaje sobre el avance
 			NumeroElementosTotales = ListaCorreo.Count;
 			double Calculado = 0;
-			Calculado = System.Math.Round(System.Convert.ToDouble(NumeroElementosProcesados) / NumeroElementosTotales * 100, 2);
+			if (NumeroElementosTotales > 0)
+			{
+				Calculado = System.Math.Round(System.Convert.ToDouble(NumeroElementosProcesados) / NumeroElementosTotales * 100, 2);
+			}
 			
 			MessageBox.Show("Mensajes enviados [" + Calculado.ToString() + "%]");
 

@@ -12,6 +12,7 @@ using System.Security.Cryptography;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Data.SQLite;
+using System.Configuration;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.ReportSource;
@@ -529,7 +530,7 @@ namespace Controles
                 m.IsBodyHtml = eshtml;
 
                 SmtpClient smtp = new SmtpClient();
-                smtp.Credentials = new NetworkCredential("info@brisavent.example", "SMTP_PASSWORD_PLACEHOLDER");
+                smtp.Credentials = new NetworkCredential("info@brisavent.example", ConfigurationManager.AppSettings["info@brisavent.example"]);
                 smtp.Host = "mail.brisavent.example";
                 
                 try
@@ -1436,7 +1437,8 @@ namespace Controles
                 try
                 {
                     SQLiteConnection conn = new SQLiteConnection(VariablesGlobales.CadenaConexion);
-                    SQLiteCommand command = new SQLiteCommand("INSERT INTO USUARIOS(ID,USUARIO,CONTRASENA,ADMINISTRADOR) VALUES(1,'invitado','invitado','*')", conn);
+                    SQLiteCommand command = new SQLiteCommand("INSERT INTO USUARIOS(ID,USUARIO,CONTRASENA,ADMINISTRADOR) VALUES(1,'invitado',@CONTRASENA,'*')", conn);
+                    command.Parameters.AddWithValue("@CONTRASENA", Encriptacion.EncriptaContrasena("invitado"));
                     conn.Open();
                     command.ExecuteNonQuery();
                     conn.Close();
@@ -1480,7 +1482,7 @@ namespace Controles
 
                 while (DR.Read())
                 {
-                    if (DR[0].ToString() == contrasena)
+                    if (Encriptacion.ComparaContrasena(contrasena, DR[0].ToString()))
                     {
                         validado = true;
                     }
@@ -1496,18 +1498,18 @@ namespace Controles
             {
                 string valor = "";
 
-                SQLiteConnection conn = new SQLiteConnection(VariablesGlobales.CadenaConexion);
-                SQLiteCommand command = new SQLiteCommand("SELECT " + campo + " FROM " + tabla + " WHERE ID=" + codigo, conn);
-                conn.Open();
-                SQLiteDataReader DR = command.ExecuteReader();
-
-                if (DR.Read())
+                using (SQLiteConnection conn = new SQLiteConnection(VariablesGlobales.CadenaConexion))
+                using (SQLiteCommand command = new SQLiteCommand("SELECT " + campo + " FROM " + tabla + " WHERE ID=" + codigo, conn))
                 {
-                    valor = Convert.ToString(DR[0]);
+                    conn.Open();
+                    using (SQLiteDataReader DR = command.ExecuteReader())
+                    {
+                        if (DR.Read())
+                        {
+                            valor = Convert.ToString(DR[0]);
+                        }
+                    }
                 }
-
-                DR.Close();
-                conn.Close();
 
                 return valor;
             }
@@ -1967,6 +1969,7 @@ namespace Controles
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 g.DrawImage(img, x, y, w, h); // draw image with specified dimensions
                 g.Flush(); // make sure all drawing ops are committed
+                g.Dispose();
                 return System.Drawing.Icon.FromHandle(square.GetHicon()); // get icon from bitmap and return it
             }
 
@@ -2071,7 +2074,7 @@ namespace Controles
 
                 SmtpClient smtp = new SmtpClient();
                 //para gmail
-                smtp.Credentials = new NetworkCredential("cuenta@torvane.example", "SMTP_PASSWORD_PLACEHOLDER");
+                smtp.Credentials = new NetworkCredential("cuenta@torvane.example", ConfigurationManager.AppSettings["cuenta@torvane.example"]);
                 smtp.Port = 587;
                 smtp.Host = "smtp.gmail.com";
                 smtp.EnableSsl = true;
@@ -2108,7 +2111,7 @@ namespace Controles
                 m.IsBodyHtml = eshtml;
 
                 SmtpClient smtp = new SmtpClient();
-                smtp.Credentials = new NetworkCredential("info@brisavent.example", "SMTP_PASSWORD_PLACEHOLDER");
+                smtp.Credentials = new NetworkCredential("info@brisavent.example", ConfigurationManager.AppSettings["info@brisavent.example"]);
                 smtp.Host = "mail.brisavent.example";
 
                 try
@@ -2140,7 +2143,7 @@ namespace Controles
 
                 SmtpClient smtp = new SmtpClient();
                 //para gmail
-                smtp.Credentials = new NetworkCredential("cuenta@torvane.example", "SMTP_PASSWORD_PLACEHOLDER");
+                smtp.Credentials = new NetworkCredential("cuenta@torvane.example", ConfigurationManager.AppSettings["cuenta@torvane.example"]);
                 smtp.Port = 587;
                 smtp.Host = "smtp.gmail.com";
                 smtp.EnableSsl = true;
@@ -2195,6 +2198,10 @@ namespace Controles
                     string Cadena = "";
                     Fecha = Fecha.Trim().Replace(".", "/");
                     Fecha = Fecha.Trim().Replace("-", "/");
+                    if (Fecha.Length == 10)
+                    {
+                        Cadena = Fecha;
+                    }
                     if (Fecha.Length == 8)
                     {
                         Cadena = Fecha.Substring(0, 2) + "/" + Fecha.Substring(2, 2) + "/" + Fecha.Substring(4, 4);
@@ -2571,9 +2578,9 @@ namespace Controles
                 {
                     for (int i = 0; i < host.Length; i++)
                     {
-                        //Hacemos ping a cada host con un tiempo de espera de 10 ms
+                        //Hacemos ping a cada host con un tiempo de espera de 1000 ms
 
-                        PingReply PiRes = p.Send(host[i], 10);
+                        PingReply PiRes = p.Send(host[i], 1000);
 
                         //Comprobamos el valor del status para verificar la conexion o el error
                         if (PiRes.Status != IPStatus.Success)

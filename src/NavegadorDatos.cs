@@ -67,7 +67,7 @@ namespace Controles
             set
             {
                 visibleBuscar = value;
-                Buscar.Visible = false;
+                Buscar.Visible = value;
             }
         }
 

@@ -521,11 +521,11 @@ namespace Controles
                 hayDetalles = hay_detalles(0);
             }
 
-            // The connection is opened before the lock check, and every statement below runs on
-            // it.
-            conexion.Open();
+            // The connection is opened once the lock check passed, and every statement below runs
+            // on it.
             if (mensaje == "")
             {
+                conexion.Open();
                 // The deletion is logged with the key value before the DELETE runs, so the entry
                 // is written even when the statement then fails.
                 Funciones.Log.Inserta(_Usuario, _NombreTabla, Funciones.Red.ObtenerIp(), "BORRADO: ID=" + valor);
@@ -685,9 +685,9 @@ namespace Controles
                 }
             }
             
-            conexion.Open();
             if (mensaje == "")
             {
+                conexion.Open();
                 // Logged under the detail table's name with the detail key value, before the
                 // statement runs.
                 Funciones.Log.Inserta(_Usuario, DevuelveNombreTablaDetalle(Indice), Funciones.Red.ObtenerIp(), "BORRADO: ID=" + valor);
@@ -754,8 +754,9 @@ namespace Controles
         /// <summary>
         /// Saves the current main record: collects every main field from the tab pages, checks
         /// required and locked fields, makes sure a row with the key exists, runs one UPDATE and
-        /// reloads at the same position. Returns true when the update ran and false when validation
-        /// refuses; a database error propagates to the caller.
+        /// reloads at the same position. Returns true when the update changed the row and false
+        /// when validation refuses or no row matched; a database error propagates to the caller
+        /// once the connection is closed.
         /// </summary>
         public bool _Actualizar()
         {
@@ -970,99 +971,104 @@ namespace Controles
                 // Opened here because _InsertaClavePrevia below uses this same connection without
                 // opening it.
                 conexion.Open();
-                Funciones.Log.Inserta(_Usuario, _NombreTabla, Funciones.Red.ObtenerIp(), "MODIFICACION: ID=" + valorClave);
-
-                // The key is always bound as @ID whatever the key column is called, so a key
-                // column CODE gives WHERE CODE =@ID.
-                string cadenaActualiza = "UPDATE " + _NombreTabla + " SET " + variables_sql + " WHERE " + columna + " =@ID";
-
-                // Runs before the UPDATE so that a new record added with _nuevo, not yet stored,
-                // gets a row for the UPDATE to change.
-                _InsertaClavePrevia(_NombreTabla, valorClave);
-
-                SQLiteCommand command = new SQLiteCommand(cadenaActualiza, conexion);
-
-                SQLiteParameter parametro = new SQLiteParameter();
-                parametro.ParameterName = "ID";
-                parametro.Value = valorClave;
-                command.Parameters.Add(parametro);
-                
-                for (int i = 0; i <= numVariables - 1; i++)
+                try
                 {
-                    SQLiteParameter parametro2 = new SQLiteParameter();
-                    parametro2.ParameterName = vars[i];
-                    // Empty real, date and integer values become DBNull, so those columns are set
-                    // to NULL rather than to an empty string.
-                    if (tipos[i] == "R" || tipos[i] == "F" || tipos[i] == "E")
+                    Funciones.Log.Inserta(_Usuario, _NombreTabla, Funciones.Red.ObtenerIp(), "MODIFICACION: ID=" + valorClave);
+
+                    // The key is always bound as @ID whatever the key column is called, so a key
+                    // column CODE gives WHERE CODE =@ID.
+                    string cadenaActualiza = "UPDATE " + _NombreTabla + " SET " + variables_sql + " WHERE " + columna + " =@ID";
+
+                    // Runs before the UPDATE so that a new record added with _nuevo, not yet stored,
+                    // gets a row for the UPDATE to change.
+                    _InsertaClavePrevia(_NombreTabla, valorClave);
+
+                    SQLiteCommand command = new SQLiteCommand(cadenaActualiza, conexion);
+
+                    SQLiteParameter parametro = new SQLiteParameter();
+                    parametro.ParameterName = "ID";
+                    parametro.Value = valorClave;
+                    command.Parameters.Add(parametro);
+                
+                    for (int i = 0; i <= numVariables - 1; i++)
                     {
-                        if (tipos[i] == "R")
+                        SQLiteParameter parametro2 = new SQLiteParameter();
+                        parametro2.ParameterName = vars[i];
+                        // Empty real, date and integer values become DBNull, so those columns are set
+                        // to NULL rather than to an empty string.
+                        if (tipos[i] == "R" || tipos[i] == "F" || tipos[i] == "E")
                         {
-                            parametro2.DbType = DbType.Double;
-                            if ((string)valores[i] == "")
+                            if (tipos[i] == "R")
                             {
-                                parametro2.Value = DBNull.Value;
+                                parametro2.DbType = DbType.Double;
+                                if ((string)valores[i] == "")
+                                {
+                                    parametro2.Value = DBNull.Value;
+                                }
+                                else
+                                {
+                                    // Text that is not a number in the current culture raises
+                                    // FormatException here, and nothing in this method catches it.
+                                    parametro2.Value = Convert.ToDouble(valores[i].Replace(".", ","));
+                                }
                             }
-                            else
+                            if (tipos[i] == "F")
                             {
-                                // Text that is not a number in the current culture raises
-                                // FormatException here, and nothing in this method catches it.
-                                parametro2.Value = Convert.ToDouble(valores[i].Replace(".", ","));
+                                if ((string)valores[i] == "")
+                                {
+                                    parametro2.Value = DBNull.Value;
+                                }
+                                else
+                                {
+                                    string aux = valores[i];
+                                    // Reorders day/month/year text by position: characters 0-1 are the
+                                    // day, 3-4 the month and 6-9 the year, giving yyyy-MM-dd. A value
+                                    // shorter than 10 characters throws ArgumentOutOfRangeException.
+                                    string cadenaAnnadir = aux.Substring(6, 4) + "-" + aux.Substring(3, 2) + "-" + aux.Substring(0, 2);
+                                    parametro2.Value = cadenaAnnadir;
+                                }
+                            }
+                            // Integers are tagged Int64 but passed as their text, so the provider
+                            // converts the string when the command runs.
+                            if (tipos[i] == "E")
+                            {
+                                parametro2.DbType = DbType.Int64;
+                                if ((string)valores[i] == "")
+                                {
+                                    parametro2.Value = DBNull.Value;
+                                }
+                                else
+                                {
+                                    parametro2.Value = valores[i];
+                                }
                             }
                         }
-                        if (tipos[i] == "F")
+                        else
                         {
-                            if ((string)valores[i] == "")
-                            {
-                                parametro2.Value = DBNull.Value;
-                            }
-                            else
-                            {
-                                string aux = valores[i];
-                                // Reorders day/month/year text by position: characters 0-1 are the
-                                // day, 3-4 the month and 6-9 the year, giving yyyy-MM-dd. A value
-                                // shorter than 10 characters throws ArgumentOutOfRangeException.
-                                string cadenaAnnadir = aux.Substring(6, 4) + "-" + aux.Substring(3, 2) + "-" + aux.Substring(0, 2);
-                                parametro2.Value = cadenaAnnadir;
-                            }
+                            // Values without a type code are bound as plain strings with no DbType
+                            // set.
+                            parametro2.Value = valores[i];
                         }
-                        // Integers are tagged Int64 but passed as their text, so the provider
-                        // converts the string when the command runs.
-                        if (tipos[i] == "E")
-                        {
-                            parametro2.DbType = DbType.Int64;
-                            if ((string)valores[i] == "")
-                            {
-                                parametro2.Value = DBNull.Value;
-                            }
-                            else
-                            {
-                                parametro2.Value = valores[i];
-                            }
-                        }
+                        command.Parameters.Add(parametro2);
                     }
-                    else
-                    {
-                        // Values without a type code are bound as plain strings with no DbType
-                        // set.
-                        parametro2.Value = valores[i];
-                    }
-                    command.Parameters.Add(parametro2);
+
+
+                    // One statement sets every collected column of the row whose key matches.
+                    devuelve = command.ExecuteNonQuery() > 0;
                 }
-
-
-                // One statement sets every collected column of the row whose key matches.
-                command.ExecuteNonQuery();
-                devuelve = true;
-                conexion.Close();
+                finally
+                {
+                    conexion.Close();
+                }
 
                 Notificador notificacion = new Notificador();
 
-                notificacion._Mostrar("Nubeclara Apps", "Registro actualizado");
+                if (devuelve) notificacion._Mostrar("Nubeclara Apps", "Registro actualizado");
 
 
-                // devuelve is always true at this point; the reload restores the previous
-                // position, which shows the saved row again as long as the ordering did not move
-                // it.
+                // devuelve is false when the UPDATE found no row, as when the key-only insert
+                // failed; the reload restores the previous position, which shows the saved row
+                // again as long as the ordering did not move it.
                 if (devuelve)
                 {
                     _cargadatos();
@@ -1265,93 +1271,99 @@ namespace Controles
             if (mensaje == "" && mensaje2 == "")
             {
                 conexion.Open();
-                // Two log entries are written for one update, the first under the detail table and
-                // the second, below, under the main table, both carrying the detail key value.
-                Funciones.Log.Inserta(_Usuario, DevuelveNombreTablaDetalle(Indice), Funciones.Red.ObtenerIp(), "MODIFICACION: ID=" + valorClave);
-
-                string variables_sql = "";
-
-                for (int i = 0; i <= numVariables - 1; i++)
+                try
                 {
-                    variables_sql = variables_sql + vars[i].ToString() + "=@" + vars[i].ToString() + ",";
-                }
+                    // Two log entries are written for one update, the first under the detail table and
+                    // the second, below, under the main table, both carrying the detail key value.
+                    Funciones.Log.Inserta(_Usuario, DevuelveNombreTablaDetalle(Indice), Funciones.Red.ObtenerIp(), "MODIFICACION: ID=" + valorClave);
 
-                // As in the main update, no collected column leaves an empty string and this
-                // Substring throws.
-                variables_sql = variables_sql.Substring(0, variables_sql.Length - 1);
-                Funciones.Log.Inserta(_Usuario, _NombreTabla, Funciones.Red.ObtenerIp(), "MODIFICACION: ID=" + valorClave);
+                    string variables_sql = "";
 
-                // The detail key is bound as @ID, so the WHERE clause reads the detail key column
-                // compared with @ID.
-                string cadenaActualiza = "UPDATE " + DevuelveNombreTablaDetalle(Indice) + " SET " + variables_sql + " WHERE " + columna + " =@ID";
-
-
-                SQLiteCommand command = new SQLiteCommand(cadenaActualiza, conexion);
-
-                SQLiteParameter parametro = new SQLiteParameter();
-                parametro.ParameterName = "ID";
-                parametro.Value = valorClave;
-                command.Parameters.Add(parametro);
-
-                for (int i = 0; i <= numVariables - 1; i++)
-                {
-                    SQLiteParameter parametro2 = new SQLiteParameter();
-                    parametro2.ParameterName = vars[i];
-
-                    if (tipos[i] == "R" || tipos[i] == "F" || tipos[i] == "E")
+                    for (int i = 0; i <= numVariables - 1; i++)
                     {
-                        if (tipos[i] == "R")
-                        {
-                            parametro2.DbType = DbType.Double;
-                            if ((string)valores[i] == "")
-                            {
-                                parametro2.Value = DBNull.Value;
-                            }
-                            else
-                            {
-                                parametro2.Value = Convert.ToDecimal(valores[i].Replace(".", ","));
+                        variables_sql = variables_sql + vars[i].ToString() + "=@" + vars[i].ToString() + ",";
+                    }
 
-                            }
-                        }
-                        if (tipos[i] == "F")
-                        {
-                            // Dates are sent as yyyy-MM-dd text tagged DbType.Date; empty dates
-                            // become NULL.
-                            parametro2.DbType = DbType.Date;
-                            if ((string)valores[i] == "")
-                            {
-                                parametro2.Value = DBNull.Value;
-                            }
-                            else
-                            {
-                                string aux = valores[i];
-                                string cadenaAnnadir = aux.Substring(6,4) + "-" + aux.Substring(3,2) + "-" + aux.Substring(0,2);
-                                parametro2.Value = cadenaAnnadir;
-                            }
-                        }
-                        if (tipos[i] == "E")
-                        {
-                            parametro2.DbType = DbType.Int64;
-                            if ((string)valores[i] == "")
-                            {
-                                parametro2.Value = DBNull.Value;
-                            }
-                            else
-                            {
-                                parametro2.Value = valores[i];
-                            }
-                        }
-                    }
-                    else
+                    // As in the main update, no collected column leaves an empty string and this
+                    // Substring throws.
+                    variables_sql = variables_sql.Substring(0, variables_sql.Length - 1);
+                    Funciones.Log.Inserta(_Usuario, _NombreTabla, Funciones.Red.ObtenerIp(), "MODIFICACION: ID=" + valorClave);
+
+                    // The detail key is bound as @ID, so the WHERE clause reads the detail key column
+                    // compared with @ID.
+                    string cadenaActualiza = "UPDATE " + DevuelveNombreTablaDetalle(Indice) + " SET " + variables_sql + " WHERE " + columna + " =@ID";
+
+
+                    SQLiteCommand command = new SQLiteCommand(cadenaActualiza, conexion);
+
+                    SQLiteParameter parametro = new SQLiteParameter();
+                    parametro.ParameterName = "ID";
+                    parametro.Value = valorClave;
+                    command.Parameters.Add(parametro);
+
+                    for (int i = 0; i <= numVariables - 1; i++)
                     {
-                        parametro2.Value = valores[i];
+                        SQLiteParameter parametro2 = new SQLiteParameter();
+                        parametro2.ParameterName = vars[i];
+
+                        if (tipos[i] == "R" || tipos[i] == "F" || tipos[i] == "E")
+                        {
+                            if (tipos[i] == "R")
+                            {
+                                parametro2.DbType = DbType.Double;
+                                if ((string)valores[i] == "")
+                                {
+                                    parametro2.Value = DBNull.Value;
+                                }
+                                else
+                                {
+                                    parametro2.Value = Convert.ToDecimal(valores[i].Replace(".", ","));
+
+                                }
+                            }
+                            if (tipos[i] == "F")
+                            {
+                                // Dates are sent as yyyy-MM-dd text tagged DbType.Date; empty dates
+                                // become NULL.
+                                parametro2.DbType = DbType.Date;
+                                if ((string)valores[i] == "")
+                                {
+                                    parametro2.Value = DBNull.Value;
+                                }
+                                else
+                                {
+                                    string aux = valores[i];
+                                    string cadenaAnnadir = aux.Substring(6,4) + "-" + aux.Substring(3,2) + "-" + aux.Substring(0,2);
+                                    parametro2.Value = cadenaAnnadir;
+                                }
+                            }
+                            if (tipos[i] == "E")
+                            {
+                                parametro2.DbType = DbType.Int64;
+                                if ((string)valores[i] == "")
+                                {
+                                    parametro2.Value = DBNull.Value;
+                                }
+                                else
+                                {
+                                    parametro2.Value = valores[i];
+                                }
+                            }
+                        }
+                        else
+                        {
+                            parametro2.Value = valores[i];
+                        }
+                        command.Parameters.Add(parametro2);
                     }
-                    command.Parameters.Add(parametro2);
-                }
 
                 
-                command.ExecuteNonQuery();
-                conexion.Close();
+                    command.ExecuteNonQuery();
+                }
+                finally
+                {
+                    conexion.Close();
+                }
 
                 Notificador notificacion = new Notificador();
 
@@ -1878,8 +1890,14 @@ namespace Controles
                     command.Parameters.Add(parametro);
                 }
 
-                command.ExecuteNonQuery();
-                conexion.Close();
+                try
+                {
+                    command.ExecuteNonQuery();
+                }
+                finally
+                {
+                    conexion.Close();
+                }
 
                 Notificador notificacion2 = new Notificador();
 
@@ -2490,6 +2508,7 @@ namespace Controles
                 // below; bindingSource1 is created first because each detail source is chained to
                 // it in CreaDetalle.
                 bindingSource1 = new BindingSource();
+                bindingSource1.PositionChanged += new System.EventHandler(this.bindingSource1_PositionChanged);
                 bindingSource2 = new BindingSource();
                 bindingSource3 = new BindingSource();
                 bindingSource4 = new BindingSource();
@@ -3361,6 +3380,10 @@ namespace Controles
                                         {
                                             tieneEntradasCheckDetalle = true;
                                         }
+                                    }
+                                    if (ctrl2.GetType() == typeof(Controles.EntradaPDF))
+                                    {
+                                        tieneEntradasPDF = true;
                                     }
                                     if (ctrl2.GetType() == typeof(Controles.EntradaArchivo))
                                     {

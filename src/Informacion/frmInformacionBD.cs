@@ -16,13 +16,19 @@ namespace Controles.Informacion
         {
             Ventana ven = new Ventana();
             ven._Abrir("Buscando datos");
-            tablaListado1.DataSource = Funciones.Aplicacion.ObtieneInfo();
-            tablaListado1.Columns[0].HeaderText = "Nombre de la tabla";
-            tablaListado1.Columns[1].HeaderText = "Registros";
-            tablaListado1.Columns[0].Width = 200;
-            tablaListado1.Columns[1].Width = 60;
-            tablaListado1.Refresh();
-            ven._Cerrar();
+            try
+            {
+                tablaListado1.DataSource = Funciones.Aplicacion.ObtieneInfo();
+                tablaListado1.Columns[0].HeaderText = "Nombre de la tabla";
+                tablaListado1.Columns[1].HeaderText = "Registros";
+                tablaListado1.Columns[0].Width = 200;
+                tablaListado1.Columns[1].Width = 60;
+                tablaListado1.Refresh();
+            }
+            finally
+            {
+                ven._Cerrar();
+            }
         }
 
         private void boton1___AlPulsar_1(object sender, EventArgs e)

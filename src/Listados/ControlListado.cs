@@ -367,6 +367,7 @@ namespace Controles.Listados
 
 				//Cerrar la conexión con la base de datos si procede
 				lector.Close();
+				mComando.Dispose();
 				mAcceso1.Close();
 				mAcceso1.Dispose();
 			}//Fin de la conexión
@@ -493,8 +494,7 @@ namespace Controles.Listados
 			
 			
 			//Agregar los datos
-			ReportDocument Informe = new ReportDocument();
-			Informe = informe;
+			ReportDocument Informe = informe;
 			Informe.SetDataSource(datos);
 			
 			//Recorrer los títulos de columnas
@@ -513,6 +513,7 @@ namespace Controles.Listados
 			VENTANA.Close();
 			
 			mver.ShowDialog();
+			mver.Dispose();
 		}//Fin MOSTRAR LISTADO
 
 		#endregion

@@ -18,6 +18,7 @@ namespace Controles.Objetos
 
         public void AñadirCampo(Campo2 _campo)
         {
+            if (Campos == null) Campos = new List<Campo2>();
             Campos.Add(_campo);
         }
         #endregion

@@ -241,9 +241,9 @@ namespace Controles.Usuarios
         }
         private void CargaDatosDetalle()
         {
+            SQLiteConnection conexion = new SQLiteConnection(cadenaConexion);
             try
             {
-                SQLiteConnection conexion = new SQLiteConnection(cadenaConexion);
                 conexion.Open();
                 String SQLcommand = "SELECT USUARIO,CONTRASENA,ADMINISTRADOR FROM USUARIOS WHERE USUARIO=@usuario";
 
@@ -255,14 +255,16 @@ namespace Controles.Usuarios
                 {
                    
                         Usuario._Valor = reader[0].ToString();
-                        Contrasena._Valor = reader[1].ToString();
+                        Contrasena._Valor = "";
                    
                 }
                 reader.Close();
                 conexion.Close();
             }
             catch
-            { }
+            {
+                conexion.Close();
+            }
 
         }
         private bool ExisteUsuario(String Usuario)
@@ -316,6 +318,24 @@ namespace Controles.Usuarios
             return Numero;
         }
 
+        private bool EsAdministrador(String Usuario)
+        {
+            bool administrador = false;
+            SQLiteConnection conexion = new SQLiteConnection(cadenaConexion);
+            conexion.Open();
+            String SQLcommand = "SELECT USUARIO FROM USUARIOS WHERE USUARIO=@usuario AND ADMINISTRADOR='*'";
+            SQLiteCommand cm = new SQLiteCommand(SQLcommand, conexion);
+            cm.Parameters.AddWithValue("@usuario", Usuario.ToString().Trim());
+            SQLiteDataReader reader = cm.ExecuteReader();
+            if (reader.Read())
+            {
+                administrador = true;
+            }
+            reader.Close();
+            conexion.Close();
+            return administrador;
+        }
+
         private void Datos_SelectionChanged(object sender, System.EventArgs e)
         {
             CargaDatosDetalle();
@@ -338,15 +358,15 @@ namespace Controles.Usuarios
             {
                 SQLcommand = "UPDATE USUARIOS SET CONTRASENA=@contrasena WHERE USUARIO=@usuario";
                 cm = new SQLiteCommand(SQLcommand, conexion);
-                cm.Parameters.AddWithValue("@contrasena", Contrasena._Valor);
-                cm.Parameters.AddWithValue("@usuario", Usuario._Valor);
+                cm.Parameters.AddWithValue("@contrasena", Funciones.Encriptacion.EncriptaContrasena(Contrasena._Valor));
+                cm.Parameters.AddWithValue("@usuario", Usuario._Valor.Trim());
                 cm.ExecuteNonQuery();
                 if (NumeroUsuariosAdministrador() == 0)
                 {
                      Funciones.Pantalla.MuestraMensaje("No se puede tener 0 usuarios administrador, se procede a revertir el proceso");
                      SQLcommand = "UPDATE USUARIOS SET ADMINISTRADOR='*' WHERE USUARIO=@usuario";
                     cm = new SQLiteCommand(SQLcommand, conexion);
-                    cm.Parameters.AddWithValue("@usuario", Usuario._Valor);
+                    cm.Parameters.AddWithValue("@usuario", Usuario._Valor.Trim());
                     cm.ExecuteNonQuery();
                 }
                 else
@@ -362,7 +382,7 @@ namespace Controles.Usuarios
                 cm = new SQLiteCommand(SQLcommand, conexion);
                 cm.Parameters.AddWithValue("@id", indice.Trim());
                 cm.Parameters.AddWithValue("@usuario", Usuario._Valor.Trim());
-                cm.Parameters.AddWithValue("@contrasena", Contrasena._Valor.Trim());
+                cm.Parameters.AddWithValue("@contrasena", Funciones.Encriptacion.EncriptaContrasena(Contrasena._Valor.Trim()));
                 cm.ExecuteNonQuery();
                 Funciones.Pantalla.MuestraMensaje("Usuario insertado");
             }
@@ -375,18 +395,22 @@ namespace Controles.Usuarios
         {
             int NumeroUsuarios = NumeroUsuariosTotales();
             int NumeroUsuariosAdmin=NumeroUsuariosAdministrador();
-            if(NumeroUsuarios>1)
+            if(NumeroUsuarios>1 && (NumeroUsuariosAdmin>1 || !EsAdministrador(Usuario._Valor)))
             {
                
                 SQLiteConnection conexion = new SQLiteConnection(cadenaConexion);
                conexion.Open();
                 String SQLcommand = "DELETE FROM USUARIOS WHERE USUARIO=@usuario";
                 SQLiteCommand cm = new SQLiteCommand(SQLcommand, conexion);
-                cm.Parameters.AddWithValue("@usuario", Usuario._Valor);
+                cm.Parameters.AddWithValue("@usuario", Usuario._Valor.Trim());
                 cm.ExecuteNonQuery();
                 Funciones.Pantalla.MuestraMensaje("Usuario eliminado");
                 conexion.Close();
                 CargaDatos();
+            }
+            else if (NumeroUsuarios>1)
+            {
+                Funciones.Pantalla.MuestraMensaje("No se puede tener 0 usuarios administrador");
             }
             else
             {

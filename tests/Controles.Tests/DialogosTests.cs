@@ -51,21 +51,30 @@ namespace Controles.Tests
                 En<frmGestionUsuario>(f =>
                 {
                     filas = Entorno.Busca<TablaListado>(f, "Datos").Rows.Count;
-                    Entorno.Busca<Entrada>(f, "Usuario")._Valor = "PEPE";
+                    Entorno.Busca<Entrada>(f, "Usuario")._Valor = " PEPE ";
                     Entorno.Busca<Entrada>(f, "Contrasena")._Valor = "456";
                     Entorno.Pulsa(f, "Guardar");
                 }),
                 Entorno.Mensaje(mensajes),
                 En<frmGestionUsuario>(f => Assert.True(Funciones.Datos.ValidadoContrasena("PEPE", "456"))),
+                // the selection is invitado, the only administrator
                 En<frmGestionUsuario>(f => Entorno.Pulsa(f, "Borrar")),
+                Entorno.Mensaje(mensajes),
+                En<frmGestionUsuario>(f =>
+                {
+                    Assert.Equal("", Entorno.Busca<Entrada>(f, "Contrasena")._Valor);
+                    Entorno.Busca<Entrada>(f, "Usuario")._Valor = "PEPE";
+                    Entorno.Pulsa(f, "Borrar");
+                }),
                 Entorno.Mensaje(mensajes),
                 En<frmGestionUsuario>(f => f.Close()));
 
             new frmGestionUsuario { cadenaConexion = VariablesGlobales.CadenaConexion }.ShowDialog();
 
-            Assert.Equal(new[] { "USUARIO INSERTADO", "USUARIO MODIFICADO", "USUARIO ELIMINADO" }, mensajes);
+            Assert.Equal(new[] { "USUARIO INSERTADO", "USUARIO MODIFICADO", "NO SE PUEDE TENER 0 USUARIOS ADMINISTRADOR", "USUARIO ELIMINADO" }, mensajes);
             Assert.Equal(2, filas);
-            Assert.Equal("1", Funciones.Datos.ValorConsulta("SELECT COUNT(*) FROM USUARIOS"));
+            Assert.Equal("invitado", Funciones.Datos.ValorConsulta("SELECT USUARIO FROM USUARIOS"));
+            Assert.NotEqual("invitado", Funciones.Datos.ValorConsulta("SELECT CONTRASENA FROM USUARIOS"));
         }
 
         [Fact]
@@ -208,6 +217,19 @@ namespace Controles.Tests
 
             dobleClic.Invoke(caja, new object[] { EventArgs.Empty });
             Assert.Equal("15/03/2026", fecha._Valor);
+
+            // a culture whose short date has one-digit days and months
+            System.Globalization.CultureInfo cultura = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            Calendario.Calendario calendario = new Calendario.Calendario();
+            Entorno.Contesta(En<Calendario.Calendario>(f =>
+            {
+                Entorno.Busca<MonthCalendar>(f, "monthCalendar1").SetDate(new DateTime(2026, 3, 5));
+                Entorno.Pulsa(f, "boton1");
+            }));
+            calendario.ShowDialog();
+            System.Globalization.CultureInfo.CurrentCulture = cultura;
+            Assert.Equal("3/5/2026", calendario.Fecha);
         }
 
         [Fact]

@@ -43,6 +43,7 @@ namespace Controles.Tests
             Assert.False(Funciones.Validacion.EsNumerico("doce"));
             Assert.Equal("25/12/2026", Funciones.Validacion.ValidaFecha("251226"));
             Assert.Equal("25/12/" + System.DateTime.Now.Year, Funciones.Validacion.ValidaFecha("25.12"));
+            Assert.Equal("15/03/2024", Funciones.Validacion.ValidaFecha("15/03/2024"));
             Assert.Equal("", Funciones.Validacion.ValidaFecha("993399"));
             Assert.True(Funciones.Validacion.EsMail("ana.gil@ejemplo.es"));
             Assert.False(Funciones.Validacion.EsMail("ana@"));
