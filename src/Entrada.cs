@@ -726,11 +726,11 @@ namespace Controles
 				}
 			}
 
-            // Only Char.IsDigit characters pass for whole numbers; every other key, including
-            // control characters, is swallowed.
+            // Only Char.IsDigit characters and backspace pass for whole numbers; every other key
+            // is swallowed.
             if (_TipoDato==TipoDato.ENTERO)
 			{
-				if (Char.IsDigit(e.KeyChar)) 
+				if (Char.IsDigit(e.KeyChar)||e.KeyChar==Convert.ToChar(Keys.Back)) 
 				{
 					e.Handled=false;
 				}
@@ -883,8 +883,8 @@ namespace Controles
                         _Valor = _Valor.Substring(0, 2) + "/" + _Valor.Substring(3, 2) + "/" + Fechas.AnoActual().ToString();
                     }
                     // Eight digits "ddmmyyyy" become "dd/mm/yyyy" and then pass through the
-                    // length-10 branch.
-                    if (_Valor.Length == 8)
+                    // length-10 branch; "dd/mm/yy" with a separator at index 2 is parsed as typed.
+                    if (_Valor.Length == 8 && Char.IsDigit(_Valor[2]))
                     {
                         _Valor = _Valor.Substring(0, 2) + "/" + _Valor.Substring(2, 2) + "/" + _Valor.Substring(4, 4);
                     }
@@ -949,7 +949,7 @@ namespace Controles
                             }
                         }
                     }
-                    else
+                    else if (_Decimales > 0)
                     {
                         texto = texto + ",";
                         for (int i = 0; i < _Decimales; i++)
@@ -997,6 +997,7 @@ namespace Controles
                 {
                     _Valor = pantallaCalendario.Fecha;
                 }
+                pantallaCalendario.Dispose();
             }
         }
 

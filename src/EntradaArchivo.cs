@@ -161,7 +161,7 @@ namespace Controles
         }
 
         [Category("_Zafiro Labs"),
-        DefaultValue(false),
+        DefaultValue(true),
         Description("Obtiene o establece la disponibilidad de la caja de texto")]
         public bool _Enabled
         {
@@ -200,6 +200,10 @@ namespace Controles
                 {
                     Caja.CharacterCasing = CharacterCasing.Upper;
                 }
+                else if (Caja.CharacterCasing == CharacterCasing.Upper)
+                {
+                    Caja.CharacterCasing = CharacterCasing.Normal;
+                }
             }
         }
 
@@ -215,6 +219,10 @@ namespace Controles
                 if (minusculas)
                 {
                     Caja.CharacterCasing = CharacterCasing.Lower;
+                }
+                else if (Caja.CharacterCasing == CharacterCasing.Lower)
+                {
+                    Caja.CharacterCasing = CharacterCasing.Normal;
                 }
             }
         }

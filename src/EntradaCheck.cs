@@ -158,7 +158,7 @@ namespace Controles
 
     [Category("_Zafiro Sistemas")]
     [Description("Valor del campo")]
-    [DefaultValue(false)]
+    [DefaultValue("")]
     public string _Valor
     {
       get

@@ -316,11 +316,9 @@ namespace Controles
             { 
                 if(SuperVariable == "0")
                 {
+                    SuperVariable = "";
                 }
-                else
-                {
-                    entrada.Text = value;
-                }
+                entrada.Text = value;
                 
                 recalcula(false);
                 
@@ -351,7 +349,8 @@ namespace Controles
             set
             {
                 mayusculas = value;
-                if (mayusculas) {salida.CharacterCasing = CharacterCasing.Upper;}                               
+                if (mayusculas) {salida.CharacterCasing = CharacterCasing.Upper;}
+                else if (salida.CharacterCasing == CharacterCasing.Upper) {salida.CharacterCasing = CharacterCasing.Normal;}
             }
         }
        
@@ -380,7 +379,8 @@ namespace Controles
             set
             {
                 minusculas = value;
-                if (minusculas) { salida.CharacterCasing = CharacterCasing.Lower;}             
+                if (minusculas) { salida.CharacterCasing = CharacterCasing.Lower;}
+                else if (salida.CharacterCasing == CharacterCasing.Lower) { salida.CharacterCasing = CharacterCasing.Normal;}
             }
         }
         
@@ -399,7 +399,7 @@ namespace Controles
         }
 
         private Boolean numerico;
-        [Category("_Colibrí Software"), Description("Determina si el campo es de clavenumérico"), DefaultValue(true)]
+        [Category("_Colibrí Software"), Description("Determina si el campo es de clavenumérico"), DefaultValue(false)]
         public Boolean _Numerico
         {
             get 
@@ -478,12 +478,10 @@ namespace Controles
                 salida.Width = this.Width - entrada.Width - boton.Width;
             }
 
-            if(entrada.Width!=40){
-                Point botonLocation = new Point(entrada.Width, 14);
-                Point salidaLocation = new Point(entrada.Width + boton.Width, 15);
-                boton.Location = botonLocation;               
-                salida.Location = salidaLocation;
-            }
+            Point botonLocation = new Point(entrada.Width, 14);
+            Point salidaLocation = new Point(entrada.Width + boton.Width, 15);
+            boton.Location = botonLocation;
+            salida.Location = salidaLocation;
         }
         #endregion 
         #region EVENTOS       
@@ -550,7 +548,7 @@ namespace Controles
                     salida.Text = f12.columna2;
                 }              
             }
-            
+            f12.Dispose();
         }
 
         private static String LiteralSql(String texto)

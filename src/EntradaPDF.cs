@@ -180,7 +180,7 @@ namespace Controles
         /// </summary>
         public void refresca()
         {
-            if (Funciones.Archivos.ExisteArchivo(Funciones.Archivos.LeeCarpetaDocumentos() + @"\" + _Prefijo + entrada._Valor + ".PDF"))
+            if (entrada != null && Funciones.Archivos.ExisteArchivo(Funciones.Archivos.LeeCarpetaDocumentos() + @"\" + _Prefijo + entrada._Valor + ".PDF"))
             {
                 visor.Url = new System.Uri(Funciones.Archivos.LeeCarpetaDocumentos() + @"\" + _Prefijo + entrada._Valor + ".PDF");
                 lblError.Visible = false;
@@ -226,7 +226,7 @@ namespace Controles
             openFileDialog1.Filter = "Archivos PDF (*.pdf)|*.pdf";
             openFileDialog1.ShowDialog();
             origen=openFileDialog1.FileName;
-            if (origen != "")
+            if (origen != "" && _Entrada != null)
             {
                 destino = Funciones.Archivos.LeeCarpetaDocumentos() + @"\" + _Prefijo+_Entrada._Valor + ".PDF";
                 System.IO.File.Copy(origen,destino, true);
@@ -256,6 +256,7 @@ namespace Controles
             {
                 Funciones.Sistema.NotificaError(ex, "");
             }
+            proceso.Dispose();
         }
 
         private void EntradaPDF_Resize(object sender, EventArgs e)

@@ -46,8 +46,7 @@ namespace Controles
 
         private void Lista_Load(object sender, EventArgs e)
         {
-            _Elementos = new List<string>();
-            elementos = new List<string>();
+            if (elementos == null) elementos = new List<string>();
             this.Redibuja();
             this.Lista_Resize(null, null);
         }
@@ -180,21 +179,17 @@ namespace Controles
         }
 
         /// <summary>
-        /// Add mode starts only while an item is selected, so the list must already hold at least
-        /// one item.
+        /// Add mode starts with or without a selection, so an empty list can get its first item.
         /// </summary>
         private void butCabecerasAnadir_Click(object sender, EventArgs e)
         {
-            if (lstDatos.SelectedIndex != -1)
-            {
-                txtElemento.Text = "";
-                cabeceraactiva = -2;
-                butCancelar.Enabled = true;
-                butAnadir.Enabled = false;
-                butBorrar.Enabled = false;
-                butSubir.Enabled = false;
-                butBajar.Enabled = false;
-            }
+            txtElemento.Text = "";
+            cabeceraactiva = -2;
+            butCancelar.Enabled = true;
+            butAnadir.Enabled = false;
+            butBorrar.Enabled = false;
+            butSubir.Enabled = false;
+            butBajar.Enabled = false;
         }
 
         /// <summary>

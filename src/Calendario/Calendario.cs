@@ -105,9 +105,8 @@ namespace Controles.Calendario {
     }
 
     private void monthCalendar1_DateChanged(object sender, DateRangeEventArgs e) {
-      // Keeps the first ten characters of the culture-formatted date and time, which is the date
-      // part when the day and month take two digits each.
-      Fecha = monthCalendar1.SelectionStart.ToString().Substring(0, 10);
+      // Keeps the culture's short date, without the time.
+      Fecha = monthCalendar1.SelectionStart.ToShortDateString();
     }
 
     private void Calendario_Load(object sender, EventArgs e) {
@@ -121,7 +120,7 @@ namespace Controles.Calendario {
     }
 
     private void boton1___AlPulsar(object sender, EventArgs e) {
-      Fecha = monthCalendar1.SelectionStart.ToString().Substring(0, 10);
+      Fecha = monthCalendar1.SelectionStart.ToShortDateString();
       Close();
     }
 

@@ -186,6 +186,58 @@ namespace Controles.Tests
             f.nombre.Focus();
             Application.DoEvents();
             Assert.Equal("", f.provincia._Valor);
+
+            codigo.Focus();
+            codigo.Text = "0";
+            f.nombre.Focus();
+            Application.DoEvents();
+            f.provincia._Valor = "3";
+            Assert.Equal("3", f.provincia._Valor);
+            Assert.Equal("VALENCIA", f.provincia._ValorSalida);
+        }
+
+        [Fact]
+        public void ElDocumentoSigueAlRegistro()
+        {
+            EntradaPDF pdf = new EntradaPDF { _Entrada = f.id };
+            f.solapa.TabPages[0].Controls.Add(pdf);
+            f.datos1._cargadatos();
+
+            f.navegador.tlsSiguiente_Click(null, null);
+            string trasSiguiente = pdf._Valor;
+            f.navegador.tlsAnterior_Click(null, null);
+
+            // Mono raises the position change before the fields show the new row, so each move may give the key just left
+            Assert.Equal(new[] { "1", "2" }, new[] { trasSiguiente, pdf._Valor }.OrderBy(v => v));
+        }
+
+        [Fact]
+        public void TrasUnGuardadoFallidoSeSigueGuardando()
+        {
+            List<string> mensajes = new List<string>();
+            f.importe._EsCampoBloqueo = true;
+            f.importe._TextoBloqueo = "TIENE IMPORTE";
+            Entorno.Contesta(Responde(true), Entorno.Mensaje(mensajes));
+            f.navegador.tlsBorrar_Click(null, null);
+            Assert.Equal(new[] { "TIENE IMPORTE" }, mensajes);
+            Assert.True(Funciones.Datos.ExisteRegistro("CLIENTES", "1"));
+
+            f.importe._EsCampoBloqueo = false;
+            Entorno.Busca<TextBox>(f.importe, "Caja").Text = "doce";
+            Assert.Throws<FormatException>(() => f.datos1._Actualizar());
+            Assert.ThrowsAny<Exception>(() => f.datos1._InsertarDetalle(0));
+
+            Entorno.Busca<TextBox>(f.importe, "Caja").Text = "3";
+            f.nombre._Valor = "ANA MARÍA";
+            f.navegador.tlsGuardar_Click(null, null);
+            Assert.Equal("ANA MARÍA", Funciones.Datos.ValorCampo("CLIENTES", "1", "NOMBRE"));
+
+            // a row that the key-only insert cannot make is not reported as saved
+            Funciones.Datos.EjecutaProceso("CREATE TRIGGER SIN_NOMBRE BEFORE INSERT ON CLIENTES WHEN NEW.NOMBRE IS NULL BEGIN SELECT RAISE(ABORT, 'NOMBRE'); END");
+            f.navegador.tlsNuevo_Click(null, null);
+            f.nombre._Valor = "EVA";
+            Assert.False(f.datos1._Actualizar());
+            Assert.False(Funciones.Datos.ExisteRegistro("CLIENTES", "3"));
         }
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -28,12 +30,17 @@ namespace Controles.Tests
         [Fact]
         public void EditaLaLista()
         {
-            Lista lista = new Lista();
+            Lista lista = new Lista { _Elementos = new List<string> { "X" } };
+            lista.Redibuja();
             using (Form ventana = new Form())
             {
                 ventana.Controls.Add(lista);
                 ventana.Show();
                 TextBox texto = Entorno.Busca<TextBox>(lista, "txtElemento");
+                Assert.Equal(new[] { "X" }, lista._Elementos);
+                Entorno.Pulsa(lista, "butBorrar");
+                Entorno.Pulsa(lista, "butAnadir");
+                Assert.True(Entorno.Busca<Button>(lista, "butCancelar").Enabled);
 
                 texto.Text = "PRIMERO";
                 Entorno.Pulsa(lista, "butGuardar");
@@ -70,11 +77,15 @@ namespace Controles.Tests
             Entrada clave = new Entrada();
             EntradaPDF pdf = new EntradaPDF { _Entrada = clave, _Prefijo = "P" };
             clave._Pdf = pdf;
+            EntradaPDF suelto = new EntradaPDF();
             using (Form ventana = new Form())
             {
                 ventana.Controls.Add(clave);
                 ventana.Controls.Add(pdf);
+                ventana.Controls.Add(suelto);
                 ventana.Show();
+                suelto._Valor = "3";
+                Assert.True(Entorno.Busca<Label>(suelto, "lblError").Visible);
 
                 clave._Valor = "3";
                 Assert.False(Entorno.Busca<Label>(pdf, "lblError").Visible);
@@ -82,6 +93,36 @@ namespace Controles.Tests
                 clave._Valor = "4";
                 Assert.True(Entorno.Busca<Label>(pdf, "lblError").Visible);
             }
+        }
+    
+        [Fact]
+        public void EntradaCompletaLoTecleado()
+        {
+            MethodInfo alSalir = typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic);
+            Entrada fecha = new Entrada { _TipoDato = Entrada.TipoDato.FECHA };
+            Entorno.Busca<TextBox>(fecha, "Caja").Text = "15/03/24";
+            alSalir.Invoke(Entorno.Busca<TextBox>(fecha, "Caja"), new object[] { EventArgs.Empty });
+            Assert.Equal("15/03/2024", fecha._Valor);
+
+            Entrada importe = new Entrada { _TipoDato = Entrada.TipoDato.REAL, _Decimales = 0 };
+            Entorno.Busca<TextBox>(importe, "Caja").Text = "7";
+            alSalir.Invoke(Entorno.Busca<TextBox>(importe, "Caja"), new object[] { EventArgs.Empty });
+            Assert.Equal("7", importe._Valor);
+
+            Entrada entero = new Entrada { _TipoDato = Entrada.TipoDato.ENTERO };
+            KeyPressEventArgs retroceso = new KeyPressEventArgs('\b');
+            typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Entorno.Busca<TextBox>(entero, "Caja"), new object[] { retroceso });
+            Assert.False(retroceso.Handled);
+        }
+
+        [Fact]
+        public void ElDisenadorGuardaLoQueNoEsPorDefecto()
+        {
+            EntradaConsulta consulta = new EntradaConsulta { _Numerico = true };
+            EntradaArchivo archivo = new EntradaArchivo { _Enabled = false };
+
+            Assert.True(TypeDescriptor.GetProperties(consulta)["_Numerico"].ShouldSerializeValue(consulta));
+            Assert.True(TypeDescriptor.GetProperties(archivo)["_Enabled"].ShouldSerializeValue(archivo));
         }
     }
 }
