@@ -100,6 +100,8 @@ namespace Controles.Tests
         {
             string configuracion = Funciones.Archivos.FicheroConfiguracionBD();
             File.Delete(configuracion);
+            // the start makes the DATOS folder before any window can open this dialog
+            Directory.CreateDirectory(Funciones.Archivos.DirectorioAplicacion() + "DATOS");
             List<string> mensajes = new List<string>();
             Entorno.Contesta(
                 En<frmNuevaBD>(f => Entorno.Pulsa(f, "boton1")),
@@ -116,6 +118,7 @@ namespace Controles.Tests
             Assert.StartsWith("ABC>", File.ReadAllText(configuracion));
             Assert.EndsWith("DATOS\\ABC.FDB>>", File.ReadAllText(configuracion));
             File.Delete(configuracion);
+            File.Delete(Funciones.Archivos.DirectorioAplicacion() + "DATOS/ABC.DAT");
         }
 
         [Fact]
