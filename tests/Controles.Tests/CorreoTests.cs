@@ -49,6 +49,7 @@ namespace Controles.Tests
         {
             Correo correo = new Correo();
             correo.ListaCorreo.Add(new Controles.oCorreo("uno@ejemplo.es", "Primero", "Hola uno"));
+            correo.ListaCorreo.Add(new Controles.oCorreo("sin arroba", "Mal", "No sale"));
             correo.ListaCorreo.Add(new Controles.oCorreo("dos@ejemplo.es", "Segundo", "Hola dos"));
             bool aviso = false;
             Entorno.Contesta(f => { aviso = true; f.Close(); return true; });
