@@ -98,6 +98,7 @@ namespace Controles.Tests
         [Fact]
         public void EntradaCompletaLoTecleado()
         {
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("es-ES");
             MethodInfo alSalir = typeof(Control).GetMethod("OnLeave", BindingFlags.Instance | BindingFlags.NonPublic);
             Entrada fecha = new Entrada { _TipoDato = Entrada.TipoDato.FECHA };
             Entorno.Busca<TextBox>(fecha, "Caja").Text = "15/03/24";
