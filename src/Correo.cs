@@ -31,15 +31,10 @@ namespace Controles
 
 		private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
 		{
-			//Contenedor para los datos del mensaje
-			oCorreo actual;
 			NumeroElementosProcesados = 0;
 
-			foreach (oCorreo unElemento in ListaCorreo)
+			foreach (oCorreo actual in ListaCorreo)
 			{
-				//Tomar el elemento actual
-				actual = unElemento;
-				
 				//Construir el mensaje de correo electrónico
 				MailMessage Mensaje = new MailMessage();
 
@@ -79,7 +74,7 @@ namespace Controles
 					Correo.Send(Mensaje);
 					NumeroElementosProcesados = NumeroElementosProcesados + 1;
 				}
-				catch (Exception err)
+				catch (Exception)
 				{
 					//Continuar con los demás mensajes
 				}

@@ -14,20 +14,17 @@ namespace Controles
 
         private void button1_Click(object sender, EventArgs e)
         {
-            string lugar, mensaje, enlace, aplicacion, trazado, historial, historial2, informe, correo, asunto;
+            string lugar, mensaje, enlace, trazado, informe, correo, asunto;
             if (Excepcion != null)
             {
                 lugar = Convert.ToString(Excepcion.TargetSite);
-                mensaje = Convert.ToString(Excepcion.Message);
+                mensaje = Excepcion.Message;
                 if (MensajeExcepcion != "")
                 {
                     mensaje = MensajeExcepcion;
                 }
-                enlace = Convert.ToString(Excepcion.HelpLink);
-                aplicacion = Convert.ToString(Excepcion.Source);
-                trazado = Convert.ToString(Excepcion.StackTrace);
-                historial = "";
-                historial2 = "";
+                enlace = Excepcion.HelpLink;
+                trazado = Excepcion.StackTrace;
                 informe = "";
                 correo = Funciones.Archivos.LeeFicheroTextoACadena(Funciones.Archivos.DirectorioAplicacion() + "config.fst");
                 informe = informe + "APLICACIÓN:: " + VariablesGlobales.AbreviaturaAplicacion + System.Environment.NewLine;
@@ -46,7 +43,7 @@ namespace Controles
 
         private void frmGestionErrores_Load(object sender, EventArgs e)
         {
-            string mensaje = Convert.ToString(Excepcion.Message);
+            string mensaje = Excepcion.Message;
             if (MensajeExcepcion != "")
             {
                 mensaje = MensajeExcepcion;

@@ -6,8 +6,6 @@ namespace Controles.AcercaDe
 {
     public partial class frmAcercaDe : Form
     {
-        int numerosegundos;
-
         public frmAcercaDe()
         {
             InitializeComponent();

@@ -31,35 +31,35 @@ namespace Controles.Envios
 
         private void boton1___AlPulsar(Object sender, EventArgs e)
         {
-            // Here correcto becomes true when a check fails, and each later check runs only while
-            // it is still false, so only the first failing message is shown. For example, an empty
-            // name together with an empty address shows just the name message.
-            bool correcto = false;
+            // hayError becomes true when a check fails, and each later check runs only while it is
+            // still false, so only the first failing message is shown. For example, an empty name
+            // together with an empty address shows just the name message.
+            bool hayError = false;
             string mensaje = "";
             if (Nombre._Valor == "")
             {
-                correcto = true;
+                hayError = true;
                 mensaje = "Debe indicar su nombre";
             }
-            if (!correcto)
+            if (!hayError)
                 if (Correo._Valor == "")
                 {
-                    correcto = true;
+                    hayError = true;
                     mensaje = "Debe indicar una dirección de correo";
                 }
-            if (!correcto)
+            if (!hayError)
                 if(!Funciones.Validacion.EsMail(this.Correo._Valor))
                 {
-                    correcto = true;
+                    hayError = true;
                     mensaje = "Debe indicar una dirección de correo válida";
                 }
-            if (!correcto)
+            if (!hayError)
                 if (Mensaje._Valor == "")
                 {
-                    correcto = true;
+                    hayError = true;
                     mensaje = "Debe indicar el mensaje explicativo de por qué nos envía su base de datos";
                 }
-            if (correcto)
+            if (hayError)
                 Funciones.Pantalla.MuestraMensaje(mensaje);
             else
             {

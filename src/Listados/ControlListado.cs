@@ -289,11 +289,8 @@ namespace Controles.Listados
 			COMANDO = COMANDO + Lista + Origen + Joins;
 			
 			
-			//Leer la conexión de base de datos
-			string Conexion1 = VariablesGlobales.CadenaConexion;
-			
 			//Establecer conexión con la base de datos
-			SQLiteConnection mAcceso1 = new SQLiteConnection(Conexion1);
+			SQLiteConnection mAcceso1 = new SQLiteConnection(VariablesGlobales.CadenaConexion);
 			using (mAcceso1)
 			{
 				//Abrir la conexión
@@ -494,20 +491,19 @@ namespace Controles.Listados
 			
 			
 			//Agregar los datos
-			ReportDocument Informe = informe;
-			Informe.SetDataSource(datos);
+			informe.SetDataSource(datos);
 			
 			//Recorrer los títulos de columnas
 			for (int i = 0; i < 10; i++)
 			{
-				Informe.ParameterFields["Cabecera" + (i+1).ToString()].CurrentValues.Add(
+				informe.ParameterFields["Cabecera" + (i+1).ToString()].CurrentValues.Add(
 					Funciones.Informes.Parametro(columnas[i].Cabecera)
 					);
 			}
 			
 			//Visualizar el informe en pantalla
 			frmVisorInforme mver = new frmVisorInforme();
-			mver.Visor.ReportSource = Informe;
+			mver.Visor.ReportSource = informe;
 			
 			//Cerrar el formulario de espera
 			VENTANA.Close();
