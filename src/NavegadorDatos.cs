@@ -74,7 +74,6 @@ namespace Controles
         private void RecorreFormulario()
         {
             Control cEntrada = new Control();
-            Form f = Form.ActiveForm;
             if (datos == null)
             {
                 return;

@@ -451,9 +451,9 @@ namespace Controles
                 }
                 else if (ctrl.GetType() == typeof(EntradaCheck))
                 {
-                    EntradaCheck entrIn = (EntradaCheck)ctrl;
+                    EntradaCheck entrCheck = (EntradaCheck)ctrl;
 
-                    entrIn._Valor = "";
+                    entrCheck._Valor = "";
                 }
             }
         }
@@ -559,7 +559,7 @@ namespace Controles
 
                                 command.CommandText = "DELETE FROM " + DevuelveNombreTablaDetalle(entrCons._IndiceBarraDetalle) + " WHERE " + columna + "=@" + columna;
                                 command.Parameters.Clear();
-                                command.Parameters.Add(new SQLiteParameter(columna, (object)valor));
+                                command.Parameters.Add(new SQLiteParameter(columna, valor));
                                 // With an empty key value the detail deletes are skipped, so no
                                 // detail rows are matched against an empty link.
                                 if (valor != "") command.ExecuteNonQuery();
@@ -1001,7 +1001,7 @@ namespace Controles
                             if (tipos[i] == "R")
                             {
                                 parametro2.DbType = DbType.Double;
-                                if ((string)valores[i] == "")
+                                if (valores[i] == "")
                                 {
                                     parametro2.Value = DBNull.Value;
                                 }
@@ -1014,7 +1014,7 @@ namespace Controles
                             }
                             if (tipos[i] == "F")
                             {
-                                if ((string)valores[i] == "")
+                                if (valores[i] == "")
                                 {
                                     parametro2.Value = DBNull.Value;
                                 }
@@ -1033,7 +1033,7 @@ namespace Controles
                             if (tipos[i] == "E")
                             {
                                 parametro2.DbType = DbType.Int64;
-                                if ((string)valores[i] == "")
+                                if (valores[i] == "")
                                 {
                                     parametro2.Value = DBNull.Value;
                                 }
@@ -1311,7 +1311,7 @@ namespace Controles
                             if (tipos[i] == "R")
                             {
                                 parametro2.DbType = DbType.Double;
-                                if ((string)valores[i] == "")
+                                if (valores[i] == "")
                                 {
                                     parametro2.Value = DBNull.Value;
                                 }
@@ -1326,7 +1326,7 @@ namespace Controles
                                 // Dates are sent as yyyy-MM-dd text tagged DbType.Date; empty dates
                                 // become NULL.
                                 parametro2.DbType = DbType.Date;
-                                if ((string)valores[i] == "")
+                                if (valores[i] == "")
                                 {
                                     parametro2.Value = DBNull.Value;
                                 }
@@ -1340,7 +1340,7 @@ namespace Controles
                             if (tipos[i] == "E")
                             {
                                 parametro2.DbType = DbType.Int64;
-                                if ((string)valores[i] == "")
+                                if (valores[i] == "")
                                 {
                                     parametro2.Value = DBNull.Value;
                                 }
@@ -2729,40 +2729,40 @@ namespace Controles
                                     {
                                         if (ctrl2.GetType() == typeof(EntradaOpciones))
                                         {
-                                            EntradaOpciones entrOpcs = (EntradaOpciones)ctrl2;
-                                            entrOpcs.DataBindings.Clear();
+                                            EntradaOpciones entrOpc = (EntradaOpciones)ctrl2;
+                                            entrOpc.DataBindings.Clear();
 
-                                            if (entrOpcs._Tipo == EntradaOpciones.Tipo.MAESTRO)
+                                            if (entrOpc._Tipo == EntradaOpciones.Tipo.MAESTRO)
                                             {
-                                                entrOpcs.DataBindings.Add("_Valor", bindingSource1, entrOpcs._Columna);
+                                                entrOpc.DataBindings.Add("_Valor", bindingSource1, entrOpc._Columna);
                                             }
                                             else
                                             {
-                                                switch (entrOpcs._IndiceBarraDetalle)
+                                                switch (entrOpc._IndiceBarraDetalle)
                                                 {
                                                     case 0:
-                                                        entrOpcs.DataBindings.Add("_Valor", bindingSource2, entrOpcs._Columna);
+                                                        entrOpc.DataBindings.Add("_Valor", bindingSource2, entrOpc._Columna);
                                                         break;
                                                     case 1:
-                                                        entrOpcs.DataBindings.Add("_Valor", bindingSource3, entrOpcs._Columna);
+                                                        entrOpc.DataBindings.Add("_Valor", bindingSource3, entrOpc._Columna);
                                                         break;
                                                     case 2:
-                                                        entrOpcs.DataBindings.Add("_Valor", bindingSource4, entrOpcs._Columna);
+                                                        entrOpc.DataBindings.Add("_Valor", bindingSource4, entrOpc._Columna);
                                                         break;
                                                     case 3:
-                                                        entrOpcs.DataBindings.Add("_Valor", bindingSource5, entrOpcs._Columna);
+                                                        entrOpc.DataBindings.Add("_Valor", bindingSource5, entrOpc._Columna);
                                                         break;
                                                     case 4:
-                                                        entrOpcs.DataBindings.Add("_Valor", bindingSource6, entrOpcs._Columna);
+                                                        entrOpc.DataBindings.Add("_Valor", bindingSource6, entrOpc._Columna);
                                                         break;
                                                     case 5:
-                                                        entrOpcs.DataBindings.Add("_Valor", bindingSource7, entrOpcs._Columna);
+                                                        entrOpc.DataBindings.Add("_Valor", bindingSource7, entrOpc._Columna);
                                                         break;
                                                     case 6:
-                                                        entrOpcs.DataBindings.Add("_Valor", bindingSource8, entrOpcs._Columna);
+                                                        entrOpc.DataBindings.Add("_Valor", bindingSource8, entrOpc._Columna);
                                                         break;
                                                     case 7:
-                                                        entrOpcs.DataBindings.Add("_Valor", bindingSource9, entrOpcs._Columna);
+                                                        entrOpc.DataBindings.Add("_Valor", bindingSource9, entrOpc._Columna);
                                                         break;
                                                 }
                                             }
@@ -3156,7 +3156,7 @@ namespace Controles
             // Holds the current main key, read from the main Entrada flagged _CampoClave; it
             // becomes the link value of the new detail row and stays empty when no such field
             // exists.
-            string marchande = "";
+            string valorClaveMaestro = "";
 
             foreach (Control ctrl in _Formulario.Controls)
             {
@@ -3178,7 +3178,7 @@ namespace Controles
                                     {
                                         if (entr._CampoClave == true)
                                         {
-                                            marchande = entr._Valor;
+                                            valorClaveMaestro = entr._Valor;
                                         }
                                     }
                                 }
@@ -3226,7 +3226,7 @@ namespace Controles
                                             }
                                             else
                                             {
-                                                entr._Valor = marchande;
+                                                entr._Valor = valorClaveMaestro;
                                             }
                                         }
                                         // A field marked _EsFoco takes focus after being filled,
@@ -3255,7 +3255,7 @@ namespace Controles
                                         {
                                             if (entrCons._IndiceBarraDetalle == indicedetalle)
                                             {
-                                                entrCons._Valor = marchande;
+                                                entrCons._Valor = valorClaveMaestro;
                                             }
                                         }
                                     }
@@ -3359,8 +3359,8 @@ namespace Controles
                                     }
                                     if (ctrl2.GetType() == typeof(Controles.EntradaOpciones))
                                     {
-                                        EntradaOpciones entrOpci = (EntradaOpciones)ctrl2;
-                                        if (entrOpci._Tipo == EntradaOpciones.Tipo.MAESTRO)
+                                        EntradaOpciones entrOpc = (EntradaOpciones)ctrl2;
+                                        if (entrOpc._Tipo == EntradaOpciones.Tipo.MAESTRO)
                                         {
                                             tieneEntradasOpcionesMaestro = true;
                                         }
@@ -3432,12 +3432,12 @@ namespace Controles
                                 {
                                     if (ctrl2.GetType() == typeof(Controles.Entrada))
                                     {
-                                        Entrada entrCons = (Entrada)ctrl2;
+                                        Entrada entr = (Entrada)ctrl2;
                                         // Only the main key field is read; pk keeps the value of
                                         // the last such field met.
-                                        if (entrCons._CampoClave == true && entrCons._Tipo == Entrada.Tipo.MAESTRO)
+                                        if (entr._CampoClave == true && entr._Tipo == Entrada.Tipo.MAESTRO)
                                         {
-                                            pk = entrCons._Valor;
+                                            pk = entr._Valor;
                                         }
                                     }
                                     if (tieneEntradasPDF == true)
@@ -3509,8 +3509,8 @@ namespace Controles
 
                                     if (ctrl2.GetType() == typeof(EntradaOpciones))
                                     {
-                                        EntradaOpciones entrOpcion = (EntradaOpciones)ctrl2;
-                                        listaControles.Add(entrOpcion);
+                                        EntradaOpciones entrOpc = (EntradaOpciones)ctrl2;
+                                        listaControles.Add(entrOpc);
                                     }
 
                                     if (ctrl2.GetType() == typeof(EntradaCheck))
