@@ -32,7 +32,7 @@ namespace Controles
     {
         public static void DesglosarFechaTexto(string Fecha, ref int Dia, ref int Mes, ref int Ano)
         {
-            if (Fecha.ToString().Trim().Length > 10)
+            if (Fecha.Trim().Length > 10)
             {
                 Fecha = Fecha.Substring(0, 10);
             }
@@ -83,7 +83,7 @@ namespace Controles
             return Cadena.IndexOf(Subcadena) + 1;
         }
 
-        public static double DevuelvePrecioAplicacion(int Precio)
+        public static double DevuelvePrecioAplicacion(int CodigoAplicacion)
         {
             try
             {
@@ -91,7 +91,7 @@ namespace Controles
                 using (SqlConnection conn = new SqlConnection(VariablesGlobales.ConexionRemotaServidor))
                 {
                     conn.Open();
-                    string sql = "SELECT PRE FROM COL_APLICACIONES WHERE ID=" + Precio.ToString();
+                    string sql = "SELECT PRE FROM COL_APLICACIONES WHERE ID=" + CodigoAplicacion.ToString();
                     SqlCommand command = new SqlCommand(sql, conn);
                     SqlDataReader DR = command.ExecuteReader();
 
@@ -265,18 +265,16 @@ namespace Controles
                 frmVisibilidad Vis = new frmVisibilidad();
                 Vis.Show();
                 Application.DoEvents();
-                ReportDocument Inf;
-                Inf = Reporte;
-                Inf.SetDataSource(Datos);
+                Reporte.SetDataSource(Datos);
                 if (Titulo != "")
                 {
-                    Inf.ParameterFields["Titulo"].CurrentValues.Add(Parametro(Titulo));
-                    Inf.ParameterFields["Linea1"].CurrentValues.Add(Parametro(DevuelvePrimeraLineaInforme()));
-                    Inf.ParameterFields["Linea2"].CurrentValues.Add(Parametro(DevuelveSegundaLineaInforme()));
-                    Inf.ParameterFields["Pie"].CurrentValues.Add(Parametro(DevuelvePieInforme()));
+                    Reporte.ParameterFields["Titulo"].CurrentValues.Add(Parametro(Titulo));
+                    Reporte.ParameterFields["Linea1"].CurrentValues.Add(Parametro(DevuelvePrimeraLineaInforme()));
+                    Reporte.ParameterFields["Linea2"].CurrentValues.Add(Parametro(DevuelveSegundaLineaInforme()));
+                    Reporte.ParameterFields["Pie"].CurrentValues.Add(Parametro(DevuelvePieInforme()));
                 }
                 frmVisorInforme VisInf = new frmVisorInforme();
-                VisInf.Visor.ReportSource = Inf;
+                VisInf.Visor.ReportSource = Reporte;
             
                 Vis.Close();
                 VisInf.ShowDialog();
@@ -439,7 +437,6 @@ namespace Controles
                 {
                     string primerarrancada = Datos.ValorCampo("PARAMETROS", "1", "ID");
                     int usos = 0;
-                    bool enviado = false;
                     string mail = Archivos.LeeFicheroTextoACadena(Archivos.DirectorioAplicacion() + "config.fst").Trim();
 
                     if (primerarrancada == "1")
@@ -458,17 +455,14 @@ namespace Controles
                     if (usos == 2)
                     {
                         InsertaUsos(mail, usos, NumeroVersion(), VariablesGlobales.CodigoPrograma);
-                        enviado = true;
                     }
                     if (usos == 3)
                     {
                         InsertaUsos(mail, usos, NumeroVersion(), VariablesGlobales.CodigoPrograma);
-                        enviado = true;
                     }
                     if (usos == 5)
                     {
                         InsertaUsos(mail, usos, NumeroVersion(), VariablesGlobales.CodigoPrograma);
-                        enviado = true;                        
                     }
                     if (usos % 10 == 0)
                     {
@@ -574,8 +568,7 @@ namespace Controles
                 {
                     DirectoryInfo dir = new DirectoryInfo(Funciones.Archivos.DirectorioAplicacion() + "DATOS");
                     FileInfo[] fileDataBase = dir.GetFiles("*.DAT");
-                    int nicheros = fileDataBase.Length;
-                    return nicheros;
+                    return fileDataBase.Length;
 
                 }
                 catch
@@ -838,8 +831,7 @@ namespace Controles
             {
                 try
                 {
-                    string directorioactual = System.Threading.Thread.GetDomain().BaseDirectory.ToString();
-                    return directorioactual;
+                    return System.Threading.Thread.GetDomain().BaseDirectory;
                 }
                 catch (Exception ex)
                 {
@@ -906,7 +898,7 @@ namespace Controles
             {
                 try
                 {
-                    string directorioactual = System.Threading.Thread.GetDomain().BaseDirectory.ToString();
+                    string directorioactual = System.Threading.Thread.GetDomain().BaseDirectory;
                     return directorioactual + "\\config.cfg";
                 }
                 catch (Exception ex)
@@ -920,7 +912,7 @@ namespace Controles
             {
                 try
                 {
-                    string directorioactual = System.Threading.Thread.GetDomain().BaseDirectory.ToString();
+                    string directorioactual = System.Threading.Thread.GetDomain().BaseDirectory;
                     return directorioactual + "documentos";
                 }
                 catch (Exception ex)
@@ -934,7 +926,7 @@ namespace Controles
             {
                 try
                 {
-                    string directorioactual = System.Threading.Thread.GetDomain().BaseDirectory.ToString();
+                    string directorioactual = System.Threading.Thread.GetDomain().BaseDirectory;
                     return directorioactual + "\\imagenes";
                 }
                 catch (Exception ex)
@@ -1366,7 +1358,6 @@ namespace Controles
             {
                 try
                 {
-                    string CadenaConexion = "";
                     string cadenaconexionlocal = "";
                     if (EsLocal)
                     {
@@ -1376,8 +1367,7 @@ namespace Controles
                     {
                         cadenaconexionlocal = "Data Source=" + archivo + ";Version=3;New=False;Compress=True;";
                     }
-                    CadenaConexion = cadenaconexionlocal;
-                    return CadenaConexion;
+                    return cadenaconexionlocal;
                 }
                 catch (Exception ex)
                 {
@@ -1422,7 +1412,7 @@ namespace Controles
                     }
 
                     SQLiteCommand command = new SQLiteCommand(sql, conn);
-                    command.Parameters.AddWithValue("@NOMBRE", Convert.ToString(objeto.Nombre));
+                    command.Parameters.AddWithValue("@NOMBRE", objeto.Nombre);
                     command.ExecuteNonQuery();
                     conn.Close();
                 }
@@ -1612,12 +1602,12 @@ namespace Controles
 
                     if (fecha.Length == 8)
                     {
-                        Cadena = fecha.ToString().Substring(0, 4) + "-" + fecha.ToString().Substring(4, 2) + "-" + fecha.ToString().Substring(6, 2);
+                        Cadena = fecha.Substring(0, 4) + "-" + fecha.Substring(4, 2) + "-" + fecha.Substring(6, 2);
                     }
 
                     if (fecha.Length == 10)
                     {
-                        Cadena = fecha.ToString().Substring(6, 4) + "-" + fecha.ToString().Substring(3, 2) + "-" + fecha.ToString().Substring(0, 2);
+                        Cadena = fecha.Substring(6, 4) + "-" + fecha.Substring(3, 2) + "-" + fecha.Substring(0, 2);
                     }
 
                     return Cadena;
@@ -1658,14 +1648,12 @@ namespace Controles
             {
                 try
                 {
-                    string Cadena = "";
                     string fecha = Convert.ToString(Fecha);
                     if (fecha.Length > 10)
                     {
                         fecha = fecha.Substring(0, 10);
                     }
-                    Cadena = fecha;
-                    return Cadena;
+                    return fecha;
                 }
                 catch
                 {
@@ -1798,8 +1786,6 @@ namespace Controles
 
                 if (VariablesGlobales.CadenaConexion != "")
                 {
-                    List<_oLog> Lista = new List<_oLog>();
-
                     SQLiteConnection conn = new SQLiteConnection(VariablesGlobales.CadenaConexion);
 
                     SQLiteCommand command = new SQLiteCommand("DELETE FROM LOG WHERE ID>0", conn);
@@ -1821,8 +1807,6 @@ namespace Controles
 
                 if (VariablesGlobales.CadenaConexion != "")
                 {
-                    List<_oLog> Lista = new List<_oLog>();
-
                     SQLiteConnection conn = new SQLiteConnection(VariablesGlobales.CadenaConexion);
 
                     SQLiteCommand command = new SQLiteCommand("SELECT COUNT(*) FROM LOG", conn);
@@ -1862,14 +1846,11 @@ namespace Controles
         {
             public static void CerrarVentanas(Form formularioprincipal)
             {
-                Form f;
                 Form[] hijos = formularioprincipal.MdiChildren;
 
                 for (int x = 0; x < hijos.Length; x = x + 1)
                 {
-                    f = hijos[x];
-
-                    f.Close();
+                    hijos[x].Close();
                 }
             }
 
