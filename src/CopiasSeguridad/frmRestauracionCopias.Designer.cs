@@ -43,8 +43,8 @@ namespace Controles.CopiasSeguridad
 			String fichero = VariablesGlobales.ArchivoBaseDatos;
 
 			//Pedir confirmación al usuario
-			bool b = !(Funciones.Pantalla.MuestraMensajeSiNo("Está seguro de querer restaurar la copia sobre su base de datos '" + fichero + "'?"));
-			if (b == true)
+			bool cancelar = !(Funciones.Pantalla.MuestraMensajeSiNo("Está seguro de querer restaurar la copia sobre su base de datos '" + fichero + "'?"));
+			if (cancelar == true)
 			{
 				//Cancelar
 				Funciones.Pantalla.MuestraMensaje("Restauración cancelada por el usuario");
@@ -53,10 +53,10 @@ namespace Controles.CopiasSeguridad
 			}
 			
 			//Copiar el archivo origen en el destino
-			b = !(Funciones.Archivos.CopiarArchivo(ArchivoDestino._Valor, Funciones.Archivos.DirectorioAplicacion() + "\\DATOS\\" + fichero + ".DAT"));
+			cancelar = !(Funciones.Archivos.CopiarArchivo(ArchivoDestino._Valor, Funciones.Archivos.DirectorioAplicacion() + "\\DATOS\\" + fichero + ".DAT"));
 			
 			//Comprobación de error en la copia
-			if (b == true) return;
+			if (cancelar == true) return;
 
 			Funciones.Pantalla.MuestraMensaje("RESTAURACIÓN REALIZADA CORRECTAMENTE. LA APLICACIÓN SE REINICIARÁ.");
 			Close();

@@ -70,7 +70,7 @@ namespace Controles.Informacion
             this.boton1.Name = "boton1";
             this.boton1.Size = new System.Drawing.Size(313, 45);
             this.boton1.TabIndex = 2;
-            this.boton1.__AlPulsar += new System.EventHandler(this.boton1___AlPulsar_1);
+            this.boton1.__AlPulsar += new System.EventHandler(this.boton1___AlPulsar);
             // 
             // frmInformacionBD
             // 
@@ -88,7 +88,7 @@ namespace Controles.Informacion
             this.Name = "frmInformacionBD";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Pantalla de información de la base de datos";
-            this.Load += new System.EventHandler(this.frmBasicoDatos_Load);
+            this.Load += new System.EventHandler(this.frmInformacionBD_Load);
             ((System.ComponentModel.ISupportInitialize)(this.tablaListado1)).EndInit();
             this.ResumeLayout(false);
         }

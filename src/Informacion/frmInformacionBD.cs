@@ -12,7 +12,7 @@ namespace Controles.Informacion
         {
             InitializeComponent();
         }
-        private void frmBasicoDatos_Load(object sender, EventArgs e)
+        private void frmInformacionBD_Load(object sender, EventArgs e)
         {
             Ventana ven = new Ventana();
             ven._Abrir("Buscando datos");
@@ -31,7 +31,7 @@ namespace Controles.Informacion
             }
         }
 
-        private void boton1___AlPulsar_1(object sender, EventArgs e)
+        private void boton1___AlPulsar(object sender, EventArgs e)
         {
             this.Close();
         }

@@ -212,7 +212,7 @@ namespace Controles.NuevaBaseDatos
                         this.Name = "frmNuevaBD";
                         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
                         this.Text = "Nueva base de datos";
-                        this.Load += new System.EventHandler(this.frmBasicoDatos_Load);
+                        this.Load += new System.EventHandler(this.frmNuevaBD_Load);
                         this.ResumeLayout(false);
         }
 
@@ -229,7 +229,7 @@ namespace Controles.NuevaBaseDatos
 
         #region "Botones">
 
-        void frmBasicoDatos_Load(object sender, System.EventArgs e)
+        void frmNuevaBD_Load(object sender, System.EventArgs e)
         {
 
         
@@ -247,21 +247,21 @@ namespace Controles.NuevaBaseDatos
         void boton1___AlPulsar(object sender, System.EventArgs e)
         {
 
-            bool bHayError = true;
+            bool bCorrecto = true;
 
 
 
-			if (!(this.Abreviatura._Valor != "" & bHayError)) {
+			if (!(this.Abreviatura._Valor != "" & bCorrecto)) {
 
 				Funciones.Pantalla.MuestraMensaje("DEBE ESCRIBIR UN NOMBRE PARA LA BASE DE DATOS (POR EJEMPLO: MISDATOS). DICHO NOMBRE SÓLO PODRÁ TENER LETRAS Y/O NÚMEROS.");
 
-				bHayError = false;
+				bCorrecto = false;
 
 			};
 
 
 
-            if (bHayError) {
+            if (bCorrecto) {
 
                 string Configuracion;
 

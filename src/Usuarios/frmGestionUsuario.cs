@@ -196,7 +196,7 @@ namespace Controles.Usuarios
             this.Name = "frmGestionUsuario";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Gestión de usuarios";
-            this.Load += new System.EventHandler(this.frmBasicoDatos_Load);
+            this.Load += new System.EventHandler(this.frmGestionUsuario_Load);
             ((System.ComponentModel.ISupportInitialize)(this.Datos)).EndInit();
             this.ResumeLayout(false);
 
@@ -214,7 +214,7 @@ namespace Controles.Usuarios
             InitializeComponent();
         }
 
-        private void frmBasicoDatos_Load(object sender, System.EventArgs e)
+        private void frmGestionUsuario_Load(object sender, System.EventArgs e)
         {
             CargaDatos();
         }
@@ -274,7 +274,7 @@ namespace Controles.Usuarios
             conexion.Open();
             String SQLcommand = "SELECT USUARIO FROM USUARIOS WHERE USUARIO=@usuario";
             SQLiteCommand cm = new SQLiteCommand(SQLcommand, conexion);
-            cm.Parameters.AddWithValue("@usuario", Usuario.ToString().Trim());
+            cm.Parameters.AddWithValue("@usuario", Usuario.Trim());
             SQLiteDataReader reader = cm.ExecuteReader();
             if (reader.Read())
             {
@@ -325,7 +325,7 @@ namespace Controles.Usuarios
             conexion.Open();
             String SQLcommand = "SELECT USUARIO FROM USUARIOS WHERE USUARIO=@usuario AND ADMINISTRADOR='*'";
             SQLiteCommand cm = new SQLiteCommand(SQLcommand, conexion);
-            cm.Parameters.AddWithValue("@usuario", Usuario.ToString().Trim());
+            cm.Parameters.AddWithValue("@usuario", Usuario.Trim());
             SQLiteDataReader reader = cm.ExecuteReader();
             if (reader.Read())
             {
