@@ -1966,7 +1966,7 @@ namespace Controles
 
             // Join clauses are kept apart from the column list and appended after FROM in the
             // order the lookup fields were met.
-            List<string> inner_joins = new List<string>();
+            List<string> joins = new List<string>();
 
             foreach (Control ctrl in RecorreFormulario())
             {
@@ -2051,55 +2051,55 @@ namespace Controles
                         if (veces == 1 && hayJoin == true)
                         {
                             auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, "A.NOMBRE"));
-                            inner_joins.Add(" LEFT JOIN " + tablaRecoger + " A ON A.ID=" + _NombreTabla + "." + entrCons._Columna);
+                            joins.Add(" LEFT JOIN " + tablaRecoger + " A ON A.ID=" + _NombreTabla + "." + entrCons._Columna);
                         }
 
                         if (veces == 2 && hayJoin == true)
                         {
                             auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, "B.NOMBRE"));
-                            inner_joins.Add(" LEFT JOIN " + tablaRecoger + " B ON B.ID=" + _NombreTabla + "." + entrCons._Columna);
+                            joins.Add(" LEFT JOIN " + tablaRecoger + " B ON B.ID=" + _NombreTabla + "." + entrCons._Columna);
                         }
 
                         if (veces == 3 && hayJoin == true)
                         {
                             auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, "C.NOMBRE"));
-                            inner_joins.Add(" LEFT JOIN " + tablaRecoger + " C ON C.ID=" + _NombreTabla + "." + entrCons._Columna);
+                            joins.Add(" LEFT JOIN " + tablaRecoger + " C ON C.ID=" + _NombreTabla + "." + entrCons._Columna);
                         }
 
                         if (veces == 4 && hayJoin == true)
                         {
                             auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, "D.NOMBRE"));
-                            inner_joins.Add(" LEFT JOIN " + tablaRecoger + " D ON D.ID=" + _NombreTabla + "." + entrCons._Columna);
+                            joins.Add(" LEFT JOIN " + tablaRecoger + " D ON D.ID=" + _NombreTabla + "." + entrCons._Columna);
                         }
 
                         if (veces == 5 && hayJoin == true)
                         {
                             auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, "E.NOMBRE"));
-                            inner_joins.Add(" LEFT JOIN " + tablaRecoger + " E ON E.ID=" + _NombreTabla + "." + entrCons._Columna);
+                            joins.Add(" LEFT JOIN " + tablaRecoger + " E ON E.ID=" + _NombreTabla + "." + entrCons._Columna);
                         }
 
                         if (veces == 6 && hayJoin == true)
                         {
                             auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, "F.NOMBRE"));
-                            inner_joins.Add(" LEFT JOIN " + tablaRecoger + " F ON F.ID=" + _NombreTabla + "." + entrCons._Columna);
+                            joins.Add(" LEFT JOIN " + tablaRecoger + " F ON F.ID=" + _NombreTabla + "." + entrCons._Columna);
                         }
 
                         if (veces == 7 && hayJoin == true)
                         {
                             auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, "G.NOMBRE"));
-                            inner_joins.Add(" LEFT JOIN " + tablaRecoger + " G ON G.ID=" + _NombreTabla + "." + entrCons._Columna);
+                            joins.Add(" LEFT JOIN " + tablaRecoger + " G ON G.ID=" + _NombreTabla + "." + entrCons._Columna);
                         }
 
                         if (veces == 8 && hayJoin == true)
                         {
                             auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, "H.NOMBRE"));
-                            inner_joins.Add(" LEFT JOIN " + tablaRecoger + " H ON H.ID=" + _NombreTabla + "." + entrCons._Columna);
+                            joins.Add(" LEFT JOIN " + tablaRecoger + " H ON H.ID=" + _NombreTabla + "." + entrCons._Columna);
                         }
 
                         if (veces == 9 && hayJoin == true)
                         {
                             auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, "I.NOMBRE"));
-                            inner_joins.Add(" LEFT JOIN " + tablaRecoger + " I ON I.ID=" + _NombreTabla + "." + entrCons._Columna);
+                            joins.Add(" LEFT JOIN " + tablaRecoger + " I ON I.ID=" + _NombreTabla + "." + entrCons._Columna);
                         }
 
                         // A join-type field beyond the tenth matches none of these branches and
@@ -2107,7 +2107,7 @@ namespace Controles
                         if (veces == 10 && hayJoin == true)
                         {
                             auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, "J.NOMBRE"));
-                            inner_joins.Add(" LEFT JOIN " + tablaRecoger + " J ON J.ID=" + _NombreTabla + "." + entrCons._Columna);
+                            joins.Add(" LEFT JOIN " + tablaRecoger + " J ON J.ID=" + _NombreTabla + "." + entrCons._Columna);
                         }
 
                         // Fields whose column name appears in their query join without an alias;
@@ -2130,7 +2130,7 @@ namespace Controles
                             {
                                 auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, tablaRecoger + ".NOMBRE"));
                             }
-                            inner_joins.Add(" LEFT JOIN " + tablaRecoger + " ON " + tablaRecoger + ".ID=" + _NombreTabla + "." + entrCons._Columna);
+                            joins.Add(" LEFT JOIN " + tablaRecoger + " ON " + tablaRecoger + ".ID=" + _NombreTabla + "." + entrCons._Columna);
                         }
                     }
                 }
@@ -2164,9 +2164,9 @@ namespace Controles
             // with it.
             auxCampo.Sort(Controles.Objetos.campoFormulario.ordenarPorCodigo);
 
-            foreach (Controles.Objetos.campoFormulario auxcampo in auxCampo)
+            foreach (Controles.Objetos.campoFormulario campo in auxCampo)
             {
-                consulta = consulta + auxcampo.Columna + ",";
+                consulta = consulta + campo.Columna + ",";
             }
 
             // Drops the trailing comma; with no collected field the text "SELECT " is cut to
@@ -2175,7 +2175,7 @@ namespace Controles
 
             consulta = consulta + " FROM " + _NombreTabla;
 
-            foreach (string t in inner_joins)
+            foreach (string t in joins)
             {
                 consulta += t;
             }
@@ -2208,7 +2208,7 @@ namespace Controles
 
             List<Controles.Objetos.campoFormulario> auxCampo = new List<Controles.Objetos.campoFormulario>();
 
-            List<string> inner_joins = new List<string>();
+            List<string> joins = new List<string>();
 
             foreach (Control ctrl in RecorreFormulario())
             {
@@ -2281,25 +2281,25 @@ namespace Controles
                             if (veces == 1 && hayJoin == true)
                             {
                                 auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, "A.NOMBRE"));
-                                inner_joins.Add(" LEFT JOIN " + tablaRecoger + " A ON A.ID=" + DevuelveNombreTablaDetalle(IndiceBarraDetalle) + "." + entrCons._Columna);
+                                joins.Add(" LEFT JOIN " + tablaRecoger + " A ON A.ID=" + DevuelveNombreTablaDetalle(IndiceBarraDetalle) + "." + entrCons._Columna);
                             }
 
                             if (veces == 2 && hayJoin == true)
                             {
                                 auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, "B.NOMBRE"));
-							    inner_joins.Add(" LEFT JOIN " + tablaRecoger + " B ON B.ID=" + DevuelveNombreTablaDetalle(IndiceBarraDetalle) + "." + entrCons._Columna);
+							    joins.Add(" LEFT JOIN " + tablaRecoger + " B ON B.ID=" + DevuelveNombreTablaDetalle(IndiceBarraDetalle) + "." + entrCons._Columna);
                             }
 
                             if (veces == 3 && hayJoin == true)
                             {
                                 auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, "C.NOMBRE"));
-							    inner_joins.Add(" LEFT JOIN " + tablaRecoger + " C ON C.ID=" + DevuelveNombreTablaDetalle(IndiceBarraDetalle) + "." + entrCons._Columna);
+							    joins.Add(" LEFT JOIN " + tablaRecoger + " C ON C.ID=" + DevuelveNombreTablaDetalle(IndiceBarraDetalle) + "." + entrCons._Columna);
                             }
 
                             if (veces == 4 && hayJoin == true)
                             {
                                 auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, "D.NOMBRE"));
-							    inner_joins.Add(" LEFT JOIN " + tablaRecoger + " D ON D.ID=" + DevuelveNombreTablaDetalle(IndiceBarraDetalle) + "." + entrCons._Columna);
+							    joins.Add(" LEFT JOIN " + tablaRecoger + " D ON D.ID=" + DevuelveNombreTablaDetalle(IndiceBarraDetalle) + "." + entrCons._Columna);
                             }
 
                             // Unaliased lookups choose their display column exactly as in the main
@@ -2321,7 +2321,7 @@ namespace Controles
                                 {
                                     auxCampo.Add(new Controles.Objetos.campoFormulario(entrCons.TabIndex, tablaRecoger + ".NOMBRE"));
                                 }
-                                inner_joins.Add(" LEFT JOIN " + tablaRecoger + " ON " + tablaRecoger + ".ID=" + DevuelveNombreTablaDetalle(IndiceBarraDetalle) + "." + entrCons._Columna);
+                                joins.Add(" LEFT JOIN " + tablaRecoger + " ON " + tablaRecoger + ".ID=" + DevuelveNombreTablaDetalle(IndiceBarraDetalle) + "." + entrCons._Columna);
                             }
                         }
                     }
@@ -2370,9 +2370,9 @@ namespace Controles
             // each control's TabIndex.
             auxCampo.Sort(Controles.Objetos.campoFormulario.ordenarPorCodigo);
 
-            foreach (Controles.Objetos.campoFormulario auxcampo in auxCampo)
+            foreach (Controles.Objetos.campoFormulario campo in auxCampo)
             {
-                consulta = consulta + auxcampo.Columna + ",";
+                consulta = consulta + campo.Columna + ",";
             }
 
             consulta = consulta.Substring(0, consulta.Length - 1);
@@ -2381,7 +2381,7 @@ namespace Controles
             // lookup fields were met.
             consulta = consulta + " FROM " + DevuelveNombreTablaDetalle(IndiceBarraDetalle);
 
-            foreach (string t in inner_joins)
+            foreach (string t in joins)
             {
                 consulta += t;
             }
@@ -2470,7 +2470,7 @@ namespace Controles
         /// </summary>
         public void _cargadatos()
         {
-            string consulta = "";
+            string nombreDetalle = "";
             try
             {
                 LanzaAntesDeCargar(null);
@@ -2481,7 +2481,7 @@ namespace Controles
 
                 // Position of the previous main source, restored after the load; BindingSource
                 // reports -1 when that source was empty.
-                int aux = bindingSource1.Position;
+                int posicionAnterior = bindingSource1.Position;
 
                 conexion = new SQLiteConnection(VariablesGlobales.CadenaConexion);
 
@@ -2538,10 +2538,10 @@ namespace Controles
                     {
                         if (nombreTablaDetalle != "")
                         {
-                            // consulta keeps the name of the last detail table attempted, so the
+                            // nombreDetalle keeps the name of the last detail table attempted, so the
                             // error message in the catch block names it when something fails from
                             // this point on.
-                            consulta = nombreTablaDetalle;
+                            nombreDetalle = nombreTablaDetalle;
                             CreaDetalle(0);
                         }
                     }
@@ -2550,7 +2550,7 @@ namespace Controles
                     {
                         if (nombreTablaDetalle2 != "")
                         {
-                            consulta = nombreTablaDetalle2;
+                            nombreDetalle = nombreTablaDetalle2;
                             CreaDetalle(1);
                         }
                     }
@@ -2558,7 +2558,7 @@ namespace Controles
                     {
                         if (nombreTablaDetalle3 != "")
                         {
-                            consulta = nombreTablaDetalle3;
+                            nombreDetalle = nombreTablaDetalle3;
                             CreaDetalle(2);
                         }
                     }
@@ -2566,7 +2566,7 @@ namespace Controles
                     {
                         if (nombreTablaDetalle4 != "")
                         {
-                            consulta = nombreTablaDetalle4;
+                            nombreDetalle = nombreTablaDetalle4;
                             CreaDetalle(3);
                         }
                     }
@@ -2574,7 +2574,7 @@ namespace Controles
                     {
                         if (nombreTablaDetalle5 != "")
                         {
-                            consulta = nombreTablaDetalle5;
+                            nombreDetalle = nombreTablaDetalle5;
                             CreaDetalle(4);
                         }
                     }
@@ -2582,7 +2582,7 @@ namespace Controles
                     {
                         if (nombreTablaDetalle6 != "")
                         {
-                            consulta = nombreTablaDetalle6;
+                            nombreDetalle = nombreTablaDetalle6;
                             CreaDetalle(5);
                         }
                     }
@@ -2590,7 +2590,7 @@ namespace Controles
                     {
                         if (nombreTablaDetalle7 != "")
                         {
-                            consulta = nombreTablaDetalle7;
+                            nombreDetalle = nombreTablaDetalle7;
                             CreaDetalle(6);
                         }
                     }
@@ -2598,7 +2598,7 @@ namespace Controles
                     {
                         if (nombreTablaDetalle8 != "")
                         {
-                            consulta = nombreTablaDetalle8;
+                            nombreDetalle = nombreTablaDetalle8;
                             CreaDetalle(7);
                         }
                     }
@@ -2876,9 +2876,9 @@ namespace Controles
 
                     // A former position of -1 is left alone; otherwise the main row comes back and
                     // detail bar 0 moves to its last row.
-                    if (aux != -1)
+                    if (posicionAnterior != -1)
                     {
-                        bindingSource1.Position = aux;
+                        bindingSource1.Position = posicionAnterior;
                         bindingSource2.Position = bindingSource2.Count - 1;
                     }
                 }
@@ -2891,12 +2891,12 @@ namespace Controles
             {
                 string mensaje = ex.Message;
 
-                if (consulta != "")
+                if (nombreDetalle != "")
                 {
                     // A failing detail table named X gives the exception text followed by (Revisar
                     // tabla X); failures before any detail table was reached show the exception
                     // text alone.
-                    mensaje = mensaje + " (Revisar tabla " + consulta + ")";
+                    mensaje = mensaje + " (Revisar tabla " + nombreDetalle + ")";
 
                 }
 
