@@ -840,7 +840,7 @@ namespace Controles
                                                 if (entr._TipoDato == Entrada.TipoDato.REAL || entr._TipoDato == Entrada.TipoDato.MONEDA)
                                                 {
 
-                                                    valores[numVariables] = entr._Valor.ToString().Replace(",", ".");
+                                                    valores[numVariables] = entr._Valor.Replace(",", ".");
                                                     tipos[numVariables] = "R";
                                                 }
                                                 else
@@ -865,7 +865,7 @@ namespace Controles
                                                     // value with no type code, so they reach the
                                                     // database as strings.
                                                     if (ok == false){
-                                                        valores[numVariables] = entr._Valor.ToString();
+                                                        valores[numVariables] = entr._Valor;
                                                     }
                                                 }
 
@@ -1175,7 +1175,7 @@ namespace Controles
                                                 if (entr._TipoDato == Entrada.TipoDato.REAL || entr._TipoDato == Entrada.TipoDato.MONEDA)
                                                 {
 
-                                                    valores[numVariables] = entr._Valor.ToString().Replace(",", ".");
+                                                    valores[numVariables] = entr._Valor.Replace(",", ".");
                                                     tipos[numVariables] = "R";
                                                 }
                                                 else
@@ -1195,7 +1195,7 @@ namespace Controles
                                                     }
                                                     if (ok == false)
                                                     {
-                                                        valores[numVariables] = entr._Valor.ToString();
+                                                        valores[numVariables] = entr._Valor;
                                                     }
                                                 }
 
@@ -1448,7 +1448,7 @@ namespace Controles
                                             // Real and currency values are bound as dot-decimal
                                             // text, with no conversion to a number before the
                                             // insert.
-                                            valores[numVariables] = entr._Valor.ToString().Replace(",", ".");
+                                            valores[numVariables] = entr._Valor.Replace(",", ".");
                                             tipos[numVariables] = "R";
                                         }
                                         else
@@ -1476,7 +1476,7 @@ namespace Controles
                                                 }
                                                 else
                                                 {
-                                                    valores[numVariables] = entr._Valor.ToString();
+                                                    valores[numVariables] = entr._Valor;
                                                 }
                                             }
                                         }
@@ -1711,7 +1711,7 @@ namespace Controles
                                             // "0" for an empty integer.
                                             if (entr._TipoDato == Entrada.TipoDato.REAL || entr._TipoDato == Entrada.TipoDato.MONEDA)
                                             {
-                                                valores[numVariables] = entr._Valor.ToString().Replace(",", ".");
+                                                valores[numVariables] = entr._Valor.Replace(",", ".");
                                                 tipos[numVariables] = "R";
                                             }
                                             else
@@ -1737,7 +1737,7 @@ namespace Controles
                                                     }
                                                     else
                                                     {
-                                                        valores[numVariables] = entr._Valor.ToString();
+                                                        valores[numVariables] = entr._Valor;
                                                     }
                                                 }
                                             }
