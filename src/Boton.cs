@@ -329,35 +329,35 @@ namespace Controles
 		}
 		
 		public class ControlActionList : DesignerActionList {    
-		    private Boton txtCoc = null;
+		    private Boton componente = null;
 		    private DesignerActionUIService designerActionUISvc = null;
 		
 		    public ControlActionList(IComponent component) : base(component) {
-		        this.txtCoc = component as Boton;        
+		        this.componente = component as Boton;        
 		        this.designerActionUISvc = GetService(typeof(DesignerActionUIService)) as DesignerActionUIService;        
 		    }
 		
 		    public string _TextoBoton{
-		        get{ return txtCoc._TextoBoton; }
+		        get{ return componente._TextoBoton; }
 		        set{
-		            GetPropertyByName("_TextoBoton").SetValue(txtCoc, value);                        
+		            GetPropertyByName("_TextoBoton").SetValue(componente, value);                        
 		            designerActionUISvc.Refresh(Component);
 		        }
 		    }
 		    
 		   public string _AyudaContextual{
-		        get{ return txtCoc._AyudaContextual; }
+		        get{ return componente._AyudaContextual; }
 		        set{
-		            GetPropertyByName("_AyudaContextual").SetValue(txtCoc, value);                        
+		            GetPropertyByName("_AyudaContextual").SetValue(componente, value);                        
 		            designerActionUISvc.Refresh(Component);
 		        }
 		    }
 		
 		
 		    public Boton.Tipo _TipoBoton{
-		        get{ return txtCoc._TipoBoton; }
+		        get{ return componente._TipoBoton; }
 		        set{
-		            GetPropertyByName("_TipoBoton").SetValue(txtCoc, value);
+		            GetPropertyByName("_TipoBoton").SetValue(componente, value);
 		            designerActionUISvc.Refresh(Component);
 		        }
 		    }
@@ -365,9 +365,9 @@ namespace Controles
 		   
 		    private PropertyDescriptor GetPropertyByName(string propName) {
 		        PropertyDescriptor prop;
-		        prop = TypeDescriptor.GetProperties(txtCoc)[propName];      
+		        prop = TypeDescriptor.GetProperties(componente)[propName];      
 		        if (null == prop)
-		            throw new ArgumentException("Propiedad del TxtCoc no encontrado!", propName);
+		            throw new ArgumentException("Propiedad del componente no encontrado!", propName);
 		        else
 		            return prop;
 		    }
@@ -383,9 +383,9 @@ namespace Controles
 		        items.Add(new DesignerActionPropertyItem("_AyudaContextual", "Ayuda cont.:", "Apariencia", "Obtiene o establece la ayuda contextual del control"));
 		
 		        StringBuilder sb1 = new StringBuilder("Posición: ");        
-		        sb1.Append(this.txtCoc.Location);
+		        sb1.Append(this.componente.Location);
 		        StringBuilder sb2 = new StringBuilder("Tamaño: ");        
-		        sb2.Append(this.txtCoc.Size);
+		        sb2.Append(this.componente.Size);
 		        
 		        items.Add(new DesignerActionTextItem(sb1.ToString(), "Información"));
 		        items.Add(new DesignerActionTextItem(sb2.ToString(), "Información"));

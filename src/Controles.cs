@@ -82,23 +82,23 @@ namespace Controles
 
     public class ControlActionList : DesignerActionList
     {
-      private Agrupacion txtCoc;
+      private Agrupacion componente;
       private DesignerActionUIService designerActionUISvc = null;
 
       public ControlActionList(IComponent component)
           : base(component)
       {
-        txtCoc = component as Agrupacion;
+        componente = component as Agrupacion;
         designerActionUISvc = GetService(typeof(DesignerActionUIService))
             as DesignerActionUIService;
       }
 
       public string _Titulo
       {
-        get { return txtCoc._Titulo; }
+        get { return componente._Titulo; }
         set
         {
-          GetPropertyByName("_Titulo").SetValue(txtCoc, value);
+          GetPropertyByName("_Titulo").SetValue(componente, value);
           designerActionUISvc.Refresh(Component);
         }
       }
@@ -106,9 +106,9 @@ namespace Controles
       private PropertyDescriptor GetPropertyByName(String propName)
       {
         PropertyDescriptor prop;
-        prop = TypeDescriptor.GetProperties(txtCoc)[propName];
+        prop = TypeDescriptor.GetProperties(componente)[propName];
         if (null == prop)
-          throw new ArgumentException("Propiedad del TxtCoc no encontrado!",
+          throw new ArgumentException("Propiedad del componente no encontrado!",
               propName);
         else
           return prop;
@@ -124,10 +124,10 @@ namespace Controles
             "Título:", "Apariencia", "Título de la agrupación"));
 
         StringBuilder strb = new StringBuilder("Posición: ");
-        strb.Append(txtCoc.Location);
+        strb.Append(componente.Location);
 
         StringBuilder strw = new StringBuilder("Tamaño: ");
-        strw.Append(txtCoc.Size);
+        strw.Append(componente.Size);
 
         items.Add(new DesignerActionTextItem(strb.ToString(), "Información"));
         items.Add(new DesignerActionTextItem(strw.ToString(), "Información"));

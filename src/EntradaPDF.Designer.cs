@@ -126,7 +126,7 @@ namespace Controles
             this.Controls.Add(this.etiqueta);
             this.Name = "EntradaPDF";
             this.Size = new System.Drawing.Size(250, 266);
-            this.Load += new System.EventHandler(this.Imagen_Load);
+            this.Load += new System.EventHandler(this.EntradaPDF_Load);
             this.Resize += new System.EventHandler(this.EntradaPDF_Resize);
             this.contextMenuStrip1.ResumeLayout(false);
             this.ResumeLayout(false);

@@ -53,13 +53,13 @@ namespace Controles
 
         public class ControlActionList : DesignerActionList
         {
-            private EntradaPDF txtCoc;
+            private EntradaPDF componente;
             private DesignerActionUIService designerActionUISvc = null;
 
             public ControlActionList(IComponent component)
                 : base(component)
             {
-                txtCoc = component as EntradaPDF;
+                componente = component as EntradaPDF;
 
                 designerActionUISvc = GetService(typeof(DesignerActionUIService)) as
                   DesignerActionUIService;
@@ -67,30 +67,30 @@ namespace Controles
 
             public string _Titulo
             {
-                get { return txtCoc._Titulo; }
+                get { return componente._Titulo; }
                 set
                 {
-                    GetPropertyByName("_Titulo").SetValue(txtCoc, value);
+                    GetPropertyByName("_Titulo").SetValue(componente, value);
                     designerActionUISvc.Refresh(Component);
                 }
             }
 
             public string _Valor
             {
-                get { return txtCoc._Valor; }
+                get { return componente._Valor; }
                 set
                 {
-                    GetPropertyByName("_Valor").SetValue(txtCoc, value);
+                    GetPropertyByName("_Valor").SetValue(componente, value);
                     designerActionUISvc.Refresh(Component);
                 }
             }
 
             public Entrada _Entrada
             {
-                get { return txtCoc._Entrada; }
+                get { return componente._Entrada; }
                 set
                 {
-                    GetPropertyByName("_Entrada").SetValue(txtCoc, value);
+                    GetPropertyByName("_Entrada").SetValue(componente, value);
                     designerActionUISvc.Refresh(Component);
                 }
             }
@@ -98,7 +98,7 @@ namespace Controles
 
             private PropertyDescriptor GetPropertyByName(String propName)
             {
-                PropertyDescriptor prop = TypeDescriptor.GetProperties(txtCoc)[propName];
+                PropertyDescriptor prop = TypeDescriptor.GetProperties(componente)[propName];
 
                 if (null == prop) throw new ArgumentException("Propiedad del componente no encontrado!", propName);
 
@@ -121,9 +121,9 @@ namespace Controles
                 collection.Add(new DesignerActionPropertyItem("_Entrada", "Control entrada:", "Enlace", "Control entrada al que está asociado"));
 
                 StringBuilder pos = new StringBuilder("Posición: ");
-                pos.Append(txtCoc.Location);
+                pos.Append(componente.Location);
                 StringBuilder tam = new StringBuilder("Tamaño: ");
-                tam.Append(txtCoc.Size);
+                tam.Append(componente.Size);
                 collection.Add(new DesignerActionTextItem(pos.ToString(), "Información"));
                 collection.Add(new DesignerActionTextItem(tam.ToString(), "Información"));
 
@@ -200,7 +200,7 @@ namespace Controles
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void Imagen_Load(object sender, EventArgs e)
+        private void EntradaPDF_Load(object sender, EventArgs e)
         {            
             lblError.Visible = false;            
         }

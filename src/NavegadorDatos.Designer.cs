@@ -353,32 +353,32 @@ namespace Controles
         public class ControlActionList : DesignerActionList
         {
             private DesignerActionUIService designerActionUISvc = null;
-            private NavegadorDatos txtCoc;
+            private NavegadorDatos componente;
 
             public ControlActionList(IComponent component)
                 : base(component)
             {
-                txtCoc = component as NavegadorDatos;
+                componente = component as NavegadorDatos;
                 designerActionUISvc = GetService(typeof(DesignerActionUIService)) as DesignerActionUIService;
             }
 
             // Đăng ký cho thuộc tính này
             public Datos _Datos
             {
-                get { return txtCoc._Datos; }
+                get { return componente._Datos; }
                 set
                 {
-                    GetPropertyByName("_Datos").SetValue(txtCoc, value);
+                    GetPropertyByName("_Datos").SetValue(componente, value);
                     // Activity registration property value change
                     designerActionUISvc.Refresh(Component);
                 }
             }
             public Tipo _Tipo
             {
-                get { return txtCoc._Tipo; }
+                get { return componente._Tipo; }
                 set
                 {
-                    GetPropertyByName("_Tipo").SetValue(txtCoc, value);
+                    GetPropertyByName("_Tipo").SetValue(componente, value);
                     // Activity registration property value change
                     designerActionUISvc.Refresh(Component);
                 }
@@ -389,7 +389,7 @@ namespace Controles
             /// <param name="propName">Tên của thuộc tính</param>
             private PropertyDescriptor GetPropertyByName(string propName)
             {
-                PropertyDescriptor prop = TypeDescriptor.GetProperties(txtCoc)[propName];
+                PropertyDescriptor prop = TypeDescriptor.GetProperties(componente)[propName];
                 if (null == prop)
                     throw new ArgumentException("Propiedad del componente no encontrado!", propName);
                 else
@@ -411,10 +411,10 @@ namespace Controles
                 items.Add(new DesignerActionPropertyItem("_Tipo", "Tipo:", "Datos", "Obtiene o establece si es maestro o detalle"));
 
                 StringBuilder posicion = new StringBuilder("Posición: ");
-                posicion.Append(txtCoc.Location);
+                posicion.Append(componente.Location);
 
                 StringBuilder Tamaño = new StringBuilder("Tamaño: ");
-                Tamaño.Append(txtCoc.Size);
+                Tamaño.Append(componente.Size);
 
                 items.Add(new DesignerActionTextItem(posicion.ToString(), "Información"));
                 items.Add(new DesignerActionTextItem(Tamaño.ToString(), "Información"));
