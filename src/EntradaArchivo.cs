@@ -273,8 +273,7 @@ namespace Controles
 
             if (Caja.Width != 40)
             {
-                System.Drawing.Point p1 = new System.Drawing.Point(Caja.Width, 15);
-                boton.Location = p1;
+                boton.Location = new System.Drawing.Point(Caja.Width, 15);
             }
 
             etiqueta.Width = Width;

@@ -245,8 +245,7 @@ namespace Controles
 
     private void redibuja()
     {
-      Point loc = new Point(etiqueta.Width / 2 - 6, 16);
-      check.Location = loc;
+      check.Location = new Point(etiqueta.Width / 2 - 6, 16);
       this.Width = etiqueta.Width;
       if (this.Height != 36)
       {

@@ -231,25 +231,25 @@ namespace Controles
                 this.Height = alto;
             if (this.Width < ancho)
                 this.Width = ancho;
-            int anche = this.Width - ancho;
-            int alte = this.Height - alto;
+            int anchoExtra = this.Width - ancho;
+            int altoExtra = this.Height - alto;
 
             // dimensiones
-            lstDatos.Height = 88 + alte;
-            lstDatos.Width = 72 + anche;
+            lstDatos.Height = 88 + altoExtra;
+            lstDatos.Width = 72 + anchoExtra;
 
             // localización
-            butAnadir.Left = 72 + anche;
-            butBorrar.Left = 72 + anche;
-            butSubir.Left = 72 + anche;
-            butBajar.Left = 72 + anche;
-            butGuardar.Left = 52 + anche;
-            butCancelar.Left = 72 + anche;
-            label1.Top = 104 + alte;
-            butGuardar.Top = 117 + alte;
-            butCancelar.Top = 117 + alte;
-            txtElemento.Top = 118 + alte;
-            txtElemento.Width = 52 + anche;
+            butAnadir.Left = 72 + anchoExtra;
+            butBorrar.Left = 72 + anchoExtra;
+            butSubir.Left = 72 + anchoExtra;
+            butBajar.Left = 72 + anchoExtra;
+            butGuardar.Left = 52 + anchoExtra;
+            butCancelar.Left = 72 + anchoExtra;
+            label1.Top = 104 + altoExtra;
+            butGuardar.Top = 117 + altoExtra;
+            butCancelar.Top = 117 + altoExtra;
+            txtElemento.Top = 118 + altoExtra;
+            txtElemento.Width = 52 + anchoExtra;
 
         }
 

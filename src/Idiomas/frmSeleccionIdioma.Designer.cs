@@ -170,7 +170,7 @@ namespace Controles.Idiomas
             this.Name = "frmActivacion";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Pantalla de activación de versión comercial";
-            this.Load += new System.EventHandler(this.frmBasicoDatos_Load);
+            this.Load += new System.EventHandler(this.frmSeleccionIdioma_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -10,7 +10,7 @@ namespace Controles.Idiomas
             InitializeComponent();
         }
 
-        private void frmBasicoDatos_Load(object sender, EventArgs e)
+        private void frmSeleccionIdioma_Load(object sender, EventArgs e)
         {
         }
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace Controles
 {
 	/// <summary>
-	/// Descripción breve de EtiquetaInformacion.
+	/// Descripción breve de Etiqueta.
 	/// </summary>
 	[System.Drawing.ToolboxBitmap(typeof(System.Windows.Forms.Label))]
 	public class Etiqueta : System.Windows.Forms.UserControl
